@@ -1,0 +1,15 @@
+using System;
+
+namespace Scada.WebEngine.Compiler.Calculation
+{
+    /// <summary>
+    /// Extension methods.
+    /// </summary>
+    internal static class Extensions
+    {
+        internal static Int32 RoundToInt32(this Double _this)
+        {
+            return (int) Math.Round(_this);
+        }
+    }
+}
