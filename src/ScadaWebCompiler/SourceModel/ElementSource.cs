@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using Scada.Common;
-using Scada.Data.Entities;
 
 namespace Scada.WebEngine.Compiler.SourceModel
 {

@@ -61,6 +61,14 @@ namespace Scada.WebEngine.Compiler.SourceModel
         }
 
         /// <summary>
+        /// the <see cref="FunctionSource"/> items of the apartments
+        /// </summary>
+        public IEnumerable<FunctionSource> Functions
+        {
+            get { return GetItems<FunctionSource>("Functions"); }
+        }
+
+        /// <summary>
         /// gets an array of <see cref="IPropertyObject"/> values as an array of <typeparamref name="T"/> elements.
         /// </summary>
         /// <typeparam name="T">the type of the elements</typeparam>
