@@ -36,13 +36,13 @@ namespace Scada.WebEngine.Compiler
         string AddFrame(string frameName);
         void AddFontList(string fontListName);
         void AddFontListItem(string fontListName, string fontName, Int32 fontNumber);
-        void AddScreen(string screenName, string screenId, ScreenTypes typeId);
+        void AddScreen(string screenName, string screenId, Scada.WebEngine.Data.TemplateModel.ScreenTypes typeId);
         void AddVariable(string variableName, int typeId, Double factor, Double offset);
         void AddType(int typeId, DataType dataType);
         void AddScript(string scriptName);
         void AddFunction(string functionName);
         void AddScreenInfo(string screenName, ScreenInfos screenInfo);
-        bool TryGetScreenType(string screenName, out ScreenTypes screenType);
+        bool TryGetScreenType(string screenName, out Scada.WebEngine.Data.TemplateModel.ScreenTypes screenType);
         bool ContainsScreen(string screenName);
         ScreenInfos GetScreenInfo(string screenName);
         void AddColorPalette(string paletteName);

@@ -34,14 +34,14 @@ namespace Scada.WebEngine.Compiler.Converter
                 if (set.Length != 2)
                 {
                     throw new InternalCompilerException(
-                        $"{Common.GetObjectPath(parentObjectStack, sourceObject)}: Coordinates does not follow the expected format.");
+                        $"{Data.Common.GetObjectPath(parentObjectStack, sourceObject)}: Coordinates does not follow the expected format.");
                 }
 
                 int x, y;
                 if (!int.TryParse(set[0], out x) || !int.TryParse(set[1], out y))
                 {
                     throw new InternalCompilerException(
-                        $"{Common.GetObjectPath(parentObjectStack, sourceObject)}: Coordinate part '{c}' does not follow the expected format.");
+                        $"{Data.Common.GetObjectPath(parentObjectStack, sourceObject)}: Coordinate part '{c}' does not follow the expected format.");
                 }
 
                 if (minAndMax.Left > x) minAndMax.Left = x;
