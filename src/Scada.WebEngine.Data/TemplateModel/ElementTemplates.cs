@@ -1,3 +1,7 @@
+using BtnStyleBorderTypes = Scada.WebEngine.Compiler.SourceModel.BtnStyleBorderTypes;
+using BtnStyleFillTypes = Scada.WebEngine.Compiler.SourceModel.BtnStyleFillTypes;
+using HorizontalOrientation = Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation;
+using VerticalOrientation = Scada.WebEngine.Compiler.SourceModel.VerticalOrientation;
 using System.Collections.Generic;
 
 namespace Scada.WebEngine.Data.TemplateModel
@@ -49,21 +53,21 @@ namespace Scada.WebEngine.Data.TemplateModel
     {
         public ButtonElementTemplate()
         {
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.BtnStyleBorderTypes>("BtnStyleBorder");
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.BtnStyleFillTypes>("BtnStyleFill");
+            DeclareProperty<BtnStyleBorderTypes>("BtnStyleBorder");
+            DeclareProperty<BtnStyleFillTypes>("BtnStyleFill");
             DeclareProperty<ColorRefTemplate>("BorderColor");
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.BtnStyleBorderTypes BtnStyleBorder
+        public BtnStyleBorderTypes BtnStyleBorder
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.BtnStyleBorderTypes>("BtnStyleBorder", default(Scada.WebEngine.Compiler.SourceModel.BtnStyleBorderTypes)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.BtnStyleBorderTypes>("BtnStyleBorder", value); }
+            get { return GetProperty<BtnStyleBorderTypes>("BtnStyleBorder", default(BtnStyleBorderTypes)); }
+            set { SetPropertyValue<BtnStyleBorderTypes>("BtnStyleBorder", value); }
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.BtnStyleFillTypes BtnStyleFill
+        public BtnStyleFillTypes BtnStyleFill
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.BtnStyleFillTypes>("BtnStyleFill", default(Scada.WebEngine.Compiler.SourceModel.BtnStyleFillTypes)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.BtnStyleFillTypes>("BtnStyleFill", value); }
+            get { return GetProperty<BtnStyleFillTypes>("BtnStyleFill", default(BtnStyleFillTypes)); }
+            set { SetPropertyValue<BtnStyleFillTypes>("BtnStyleFill", value); }
         }
 
         public ColorRefTemplate BorderColor { get { return GetProperty<ColorRefTemplate>("BorderColor", null); } set { SetPropertyValue<ColorRefTemplate>("BorderColor", value); } }
@@ -76,48 +80,48 @@ namespace Scada.WebEngine.Data.TemplateModel
     {
         public ArcOfCircleElementTemplate()
         {
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalStartPoint");
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalStartPoint");
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalEndPoint");
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalEndPoint");
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalOriginPoint");
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalOriginPoint");
+            DeclareProperty<HorizontalOrientation>("HorizontalStartPoint");
+            DeclareProperty<VerticalOrientation>("VerticalStartPoint");
+            DeclareProperty<HorizontalOrientation>("HorizontalEndPoint");
+            DeclareProperty<VerticalOrientation>("VerticalEndPoint");
+            DeclareProperty<HorizontalOrientation>("HorizontalOriginPoint");
+            DeclareProperty<VerticalOrientation>("VerticalOriginPoint");
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation HorizontalStartPoint
+        public HorizontalOrientation HorizontalStartPoint
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalStartPoint", default(Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalStartPoint", value); }
+            get { return GetProperty<HorizontalOrientation>("HorizontalStartPoint", default(HorizontalOrientation)); }
+            set { SetPropertyValue<HorizontalOrientation>("HorizontalStartPoint", value); }
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.VerticalOrientation VerticalStartPoint
+        public VerticalOrientation VerticalStartPoint
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalStartPoint", default(Scada.WebEngine.Compiler.SourceModel.VerticalOrientation)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalStartPoint", value); }
+            get { return GetProperty<VerticalOrientation>("VerticalStartPoint", default(VerticalOrientation)); }
+            set { SetPropertyValue<VerticalOrientation>("VerticalStartPoint", value); }
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation HorizontalEndPoint
+        public HorizontalOrientation HorizontalEndPoint
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalEndPoint", default(Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalEndPoint", value); }
+            get { return GetProperty<HorizontalOrientation>("HorizontalEndPoint", default(HorizontalOrientation)); }
+            set { SetPropertyValue<HorizontalOrientation>("HorizontalEndPoint", value); }
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.VerticalOrientation VerticalEndPoint
+        public VerticalOrientation VerticalEndPoint
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalEndPoint", default(Scada.WebEngine.Compiler.SourceModel.VerticalOrientation)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalEndPoint", value); }
+            get { return GetProperty<VerticalOrientation>("VerticalEndPoint", default(VerticalOrientation)); }
+            set { SetPropertyValue<VerticalOrientation>("VerticalEndPoint", value); }
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation HorizontalOriginPoint
+        public HorizontalOrientation HorizontalOriginPoint
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalOriginPoint", default(Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalOriginPoint", value); }
+            get { return GetProperty<HorizontalOrientation>("HorizontalOriginPoint", default(HorizontalOrientation)); }
+            set { SetPropertyValue<HorizontalOrientation>("HorizontalOriginPoint", value); }
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.VerticalOrientation VerticalOriginPoint
+        public VerticalOrientation VerticalOriginPoint
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalOriginPoint", default(Scada.WebEngine.Compiler.SourceModel.VerticalOrientation)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalOriginPoint", value); }
+            get { return GetProperty<VerticalOrientation>("VerticalOriginPoint", default(VerticalOrientation)); }
+            set { SetPropertyValue<VerticalOrientation>("VerticalOriginPoint", value); }
         }
     }
 
@@ -150,34 +154,34 @@ namespace Scada.WebEngine.Data.TemplateModel
     {
         public LineElementTemplate()
         {
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalStartPoint");
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalStartPoint");
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalEndPoint");
-            DeclareProperty<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalEndPoint");
+            DeclareProperty<HorizontalOrientation>("HorizontalStartPoint");
+            DeclareProperty<VerticalOrientation>("VerticalStartPoint");
+            DeclareProperty<HorizontalOrientation>("HorizontalEndPoint");
+            DeclareProperty<VerticalOrientation>("VerticalEndPoint");
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation HorizontalStartPoint
+        public HorizontalOrientation HorizontalStartPoint
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalStartPoint", default(Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalStartPoint", value); }
+            get { return GetProperty<HorizontalOrientation>("HorizontalStartPoint", default(HorizontalOrientation)); }
+            set { SetPropertyValue<HorizontalOrientation>("HorizontalStartPoint", value); }
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.VerticalOrientation VerticalStartPoint
+        public VerticalOrientation VerticalStartPoint
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalStartPoint", default(Scada.WebEngine.Compiler.SourceModel.VerticalOrientation)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalStartPoint", value); }
+            get { return GetProperty<VerticalOrientation>("VerticalStartPoint", default(VerticalOrientation)); }
+            set { SetPropertyValue<VerticalOrientation>("VerticalStartPoint", value); }
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation HorizontalEndPoint
+        public HorizontalOrientation HorizontalEndPoint
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalEndPoint", default(Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.HorizontalOrientation>("HorizontalEndPoint", value); }
+            get { return GetProperty<HorizontalOrientation>("HorizontalEndPoint", default(HorizontalOrientation)); }
+            set { SetPropertyValue<HorizontalOrientation>("HorizontalEndPoint", value); }
         }
 
-        public Scada.WebEngine.Compiler.SourceModel.VerticalOrientation VerticalEndPoint
+        public VerticalOrientation VerticalEndPoint
         {
-            get { return GetProperty<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalEndPoint", default(Scada.WebEngine.Compiler.SourceModel.VerticalOrientation)); }
-            set { SetPropertyValue<Scada.WebEngine.Compiler.SourceModel.VerticalOrientation>("VerticalEndPoint", value); }
+            get { return GetProperty<VerticalOrientation>("VerticalEndPoint", default(VerticalOrientation)); }
+            set { SetPropertyValue<VerticalOrientation>("VerticalEndPoint", value); }
         }
     }
 
