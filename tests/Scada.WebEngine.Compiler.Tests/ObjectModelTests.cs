@@ -11,9 +11,6 @@ namespace Scada.WebEngine.Compiler.Tests
 {
     public class ObjectModelTests : IDisposable
     {
-        private static readonly ObjectMetaModelReference SourceModelReference =
-            new ObjectMetaModelReference(typeof(SubjectSource).Assembly, "Scada.WebEngine.Compiler.SourceModel.SourceModel.xml");
-
         private readonly string _file = Path.GetTempFileName();
 
         public void Dispose()
@@ -36,7 +33,7 @@ namespace Scada.WebEngine.Compiler.Tests
             Action<IEnumerable<IPropertyObject>, IPropertyObject> notify = null, bool removeObjectsWithUnsupportedValues = true)
         {
             File.WriteAllText(_file, "<Subject ShortName='Export'><Apartments><Apartment ShortName='Start'>" + apartmentXml + "</Apartment></Apartments></Subject>");
-            return new ObjectModelSerializer<SubjectSource>(SourceModelReference, sink)
+            return new ObjectModelSerializer<SubjectSource>(CompilerCommon.SourceModelReference, sink)
                 .Deserialize(_file, isIncluded, canCreateObjectBranch, notify, removeObjectsWithUnsupportedValues);
         }
 

@@ -14,6 +14,7 @@ namespace Scada.WebEngine.Compiler
 {
     using Common = Scada.WebEngine.Data.Common;
     using ElementTypes = Scada.WebEngine.Data.TemplateModel.ElementTypes;
+    using ScreenTypes = Scada.WebEngine.Compiler.SourceModel.ScreenTypes;
 
     /// <summary>
     /// Represents the class contains all the methods to visit all the PropertyObjects

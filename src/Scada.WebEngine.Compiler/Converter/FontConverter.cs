@@ -151,7 +151,7 @@ namespace Scada.WebEngine.Compiler.Converter
         {
             ArgumentValidation.Validate(nameof(lf), lf);
 
-            using (var f = Font.FromLogFont(lf))
+            using (var f = new Font(lf.lfFaceName, Math.Abs(lf.lfHeight), (lf.lfWeight > FontWeight.FW_NORMAL ? FontStyle.Bold : FontStyle.Regular) | (lf.lfItalic ? FontStyle.Italic : 0) | (lf.lfUnderline ? FontStyle.Underline : 0) | (lf.lfStrikeOut ? FontStyle.Strikeout : 0), GraphicsUnit.Pixel))
             {
                 var fontFamily = new FontFamily(lf.lfFaceName);
                 var cellDescent = fontFamily.GetCellDescent(f.Style);

@@ -16,6 +16,12 @@ namespace Scada.WebEngine.Compiler.SourceModel
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute(Name="2")]
         Round = 2,
+        
+        /// <remarks/>
+        NotSpecified = 0,
+        
+        /// <remarks/>
+        Default = 3,
     }
     
     /// <remarks/>
@@ -47,6 +53,9 @@ namespace Scada.WebEngine.Compiler.SourceModel
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute(Name="7")]
         ColorGradientAlignPointWithLines = 7,
+        
+        /// <remarks/>
+        Transparent = 1,
     }
     
     /// <remarks/>
@@ -70,6 +79,9 @@ namespace Scada.WebEngine.Compiler.SourceModel
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute(Name="15")]
         EditWithKeyboard = 15,
+        
+        /// <remarks/>
+        None = Static,
     }
     
     /// <remarks/>

@@ -35,7 +35,7 @@ namespace Scada.WebEngine.Compiler
             //Add embedded template
             EmbeddedElementTemplate embeddedTemplate = new EmbeddedElementTemplate();
             embeddedTemplate.InsertPrimitivePropertiesFrom(element);
-            embeddedTemplate.ElementTypeId = ElementTypes.Embedded;
+            embeddedTemplate.ElementTypeId = Scada.WebEngine.Data.TemplateModel.ElementTypes.EmbeddedElement;
 
             return base.VisitSymbolSource(parentObjectStack, propertyName, element, embeddedTemplate);
         }

@@ -34,7 +34,8 @@ namespace Scada.WebEngine.Compiler.SourceModel
         [XmlEnum(Name = "0")] NotUsed = 0,
         [XmlEnum(Name = "10007")] Ok = 10007,
         [XmlEnum(Name = "10008")] Cancel = 10008,
-        [XmlEnum(Name = "10009")] Apply = 10009
+        [XmlEnum(Name = "10009")] Apply = 10009,
+        Default = NotUsed
     }
 
     public enum TextSources
