@@ -1,88 +1,11 @@
-using System;
-using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
-using NLog;
-using NLog.Config;
-using NLog.Targets;
-using Scada.WebEngine.Compiler.Messages;
 using Xunit;
 
 namespace Scada.WebEngine.Compiler.Tests
 {
-    /// <summary>
-    /// Compiles a copy of the sample workspace (stubs/SampleWorkspace) as the editor add-in does.
-    /// </summary>
-    public class CompileContextTests : IDisposable
+    public class CompileContextTests : CompilerTestBase
     {
-        private readonly string _root = Path.Combine(Path.GetTempPath(), "CompileContextTests_" + Guid.NewGuid().ToString("N"));
-        private readonly MemoryTarget _log = new MemoryTarget { Layout = "${message}" };
-
-        public CompileContextTests()
-        {
-            var config = new LoggingConfiguration();
-            config.AddRule(LogLevel.Info, LogLevel.Fatal, _log);
-            LogManager.Configuration = config;
-
-            foreach (string file in Directory.GetFiles("SampleWorkspace", "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(Workspace, file.Substring("SampleWorkspace".Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(_root, true);
-        }
-
-        internal string Workspace
-        {
-            get { return Path.Combine(_root, "ws"); }
-        }
-
-        internal IList<string> Log
-        {
-            get { return _log.Logs; }
-        }
-
-        /// <summary>
-        /// Compiles the workspace copy into a bundle folder; returns the context, the sink and the progress values.
-        /// </summary>
-        internal Tuple<CompileContext, MessageSink, List<uint>> Compile(bool generateDataDirAtErrors = false)
-        {
-            var sink = new MessageNLogSink();
-            var context = new CompileContext(new ZenonEditor.EditorApplication(Workspace), sink, Path.Combine(_root, "out"));
-            var progress = new List<uint>();
-            context.ProgressChanged += (sender, e) => progress.Add(e.Progress);
-
-            context.Compile(generateDataDirAtErrors);
-
-            return Tuple.Create(context, (MessageSink)sink, progress);
-        }
-
-        /// <summary>
-        /// Reads one file of the last bundle.
-        /// </summary>
-        internal string ReadBundleFile(CompileContext context, string entryName)
-        {
-            using (ZipArchive archive = ZipFile.OpenRead(context.LastDataBundleFilePath))
-            using (var reader = new StreamReader(archive.GetEntry(entryName).Open()))
-            {
-                return reader.ReadToEnd();
-            }
-        }
-
-        internal void Edit(string relativePath, string oldText, string newText)
-        {
-            string path = Path.Combine(Workspace, relativePath);
-            string text = File.ReadAllText(path);
-            Assert.Contains(oldText, text);
-            File.WriteAllText(path, text.Replace(oldText, newText));
-        }
-
         [Fact]
         public void SampleWorkspaceCompilesIntoOneBundleWithEveryModuleAndTheMetadata()
         {
