@@ -85,7 +85,7 @@ namespace Scada.WebEngine.Compiler
                         ScreenTemplate templateScreen = (ScreenTemplate)screenTemp;
                         apartment.AddPropertyListValue("Pictures", screenTemp);
 
-                        projectCompilerInfo.AddScreen(templateScreen.Title, templateScreen.ScreenId, templateScreen.Type);
+                        projectCompilerInfo.AddScreen(sourceScreen.ShortName, templateScreen.ScreenId, templateScreen.Type);
                     }
                 }
 

@@ -26,6 +26,7 @@ namespace Scada.WebEngine.Compiler
             };
 
             screenTemplate.InsertPrimitivePropertiesFrom(screenSource, CompilerCommon.ColorPropertyNames.Select(x => x.Item1).ToArray());
+            screenTemplate.Type = screenSource.Type == SourceModel.ScreenTypes.Html ? Data.TemplateModel.ScreenTypes.Specific : Data.TemplateModel.ScreenTypes.Simple;
 
             string templateName = screenSource.Template;
             if (templateName.StartsWith("g_"))

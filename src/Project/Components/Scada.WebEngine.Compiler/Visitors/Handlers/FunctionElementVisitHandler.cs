@@ -352,7 +352,7 @@ namespace Scada.WebEngine.Compiler
                 return null;
             }
 
-            if (variableType == DataType.Discrete && setValue.NumValue > 1)
+            if (variableType == DataType.Boolean && setValue.NumValue > 1)
             {
                 messageSink.PostMessage(MessageCodes.SetValueWithToggleNotSupported, propertyObject.Name);
                 return null;
@@ -361,7 +361,7 @@ namespace Scada.WebEngine.Compiler
             //convert value with scale
             double setValueScale;
             double setValueOffset;
-            if (variableType == DataType.Analog &&
+            if (variableType == DataType.Number &&
                 sharedProjectCompiler.TryGetVariableScale(setValue.Variable, out setValueScale, out setValueOffset))
             {
                 setValue.NumValue = setValue.NumValue*setValueScale + setValueOffset;
@@ -388,7 +388,7 @@ namespace Scada.WebEngine.Compiler
         {
             sharedProjectCompiler.AddFunction(functionTemplate.Name);
             if (functionTemplate.IsUrlStartWeb &&
-                !System.Text.RegularExpressions.Regex.Match(functionTemplate.Name, @"^[$-_.+!*'(),a-zA-Z0-9]*$").Success)
+                !System.Text.RegularExpressions.Regex.Match(functionTemplate.Name, @"^[$\-_.+!*'(),a-zA-Z0-9]*$").Success)
             {
                 messageSink.PostMessage(MessageCodes.StartupFunctionNameNotSupported, 
                     Scada.WebEngine.Data.Common.GetObjectPath(parentObjectStack, functionSourceBase), functionTemplate.Name);
