@@ -295,7 +295,7 @@ namespace Scada.WebEngine.Compiler
             amlCelScreenFilter.Columns = new ColumnFilterTemplate();
             amlCelScreenFilter.Columns.InsertPrimitivePropertiesFrom(element);
 
-            ColorConverter.Convert(parentObjectStack, element, amlCelScreenFilter);
+            ColorConverter.Convert(parentObjectStack, element, amlCelScreenFilter.Columns);
 
             return base.VisitListInfoFilterPartSource(parentObjectStack, propertyName, element, parameter);
         }
