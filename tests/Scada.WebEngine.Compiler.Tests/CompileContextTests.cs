@@ -42,6 +42,17 @@ namespace Scada.WebEngine.Compiler.Tests
         }
 
         [Fact]
+        public void UnloadedStartProjectIsLoadedAndAMissingOneEndsInProjectUnloaded()
+        {
+            Edit("Plant/project.ini", "Loaded=1", "Loaded=0");
+            Assert.True(File.Exists(Compile().Item1.LastDataBundleFilePath));
+
+            Edit("zenon6.ini", "=Plant", "=Nowhere");
+            Assert.Throws<CompilerException>(() => Compile());
+            Assert.Contains(Log, x => x.StartsWith("FAT00008: ") && x.Contains("Nowhere"));
+        }
+
+        [Fact]
         public void ErrorsDeleteTheBundleUnlessWantedAndFatalErrorsAlways()
         {
             Edit("Plant/DynPictures.xml", "BackgroundPic=\"background.png\"", "BackgroundPic=\"missing.png\"");
