@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Xml.Linq;
 using NLog;
 using NLog.Config;
 using NLog.Targets;
@@ -73,6 +74,14 @@ namespace Scada.WebEngine.Compiler.Tests
             {
                 return reader.ReadToEnd();
             }
+        }
+
+        /// <summary>
+        /// Reads one XML file of the last bundle.
+        /// </summary>
+        internal XDocument ReadBundleXml(CompileContext context, string entryName)
+        {
+            return XDocument.Parse(ReadBundleFile(context, entryName));
         }
 
         internal void Edit(string relativePath, string oldText, string newText)

@@ -18,7 +18,7 @@ namespace Scada.WebEngine.Compiler.Tests
         private void CompileFunctions()
         {
             var result = Compile();
-            _functions = XDocument.Parse(ReadBundleFile(result.Item1, "Start/RtFunctions.xml"));
+            _functions = ReadBundleXml(result.Item1, "Start/RtFunctions.xml");
             _metadata = ReadBundleFile(result.Item1, "Workspace.xml");
         }
 

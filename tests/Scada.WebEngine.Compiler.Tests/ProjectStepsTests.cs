@@ -23,14 +23,9 @@ namespace Scada.WebEngine.Compiler.Tests
         {
         }
 
-        private XDocument ReadXml(CompileContext context, string entryName)
-        {
-            return XDocument.Parse(ReadBundleFile(context, entryName));
-        }
-
         private IEnumerable<string> Metadata(CompileContext context, string element, string value)
         {
-            return ReadXml(context, "Workspace.xml").Descendants(element).Select(x => x.Element(value).Value);
+            return ReadBundleXml(context, "Workspace.xml").Descendants(element).Select(x => x.Element(value).Value);
         }
 
         [Fact]
@@ -48,7 +43,7 @@ namespace Scada.WebEngine.Compiler.Tests
         public void FontListsGetEachFontWithItsMetricsAndTheMissingNumbersAsDefaultFont()
         {
             CompileContext context = Compile().Item1;
-            XDocument fontLists = ReadXml(context, "Start/FontLists.xml");
+            XDocument fontLists = ReadBundleXml(context, "Start/FontLists.xml");
             Func<string, int, XElement> font = (list, number) => fontLists.Descendants("FontList").Single(x => (string)x.Attribute("Name") == list)
                 .Descendants("FontListItem").Single(x => (int)x.Attribute("Number") == number).Element("Font").Element("Font");
 
@@ -108,7 +103,7 @@ namespace Scada.WebEngine.Compiler.Tests
         public void VariablesBringTheirTypeToTheMetadataAndTheirScaleToTheSetValues()
         {
             CompileContext context = Compile().Item1;
-            XDocument functions = ReadXml(context, "Start/RtFunctions.xml");
+            XDocument functions = ReadBundleXml(context, "Start/RtFunctions.xml");
             Func<string, string> numValue = variable =>
                 (string)functions.Descendants("SetValue").Single(x => (string)x.Attribute("Variable") == variable).Attribute("NumValue");
 
@@ -124,7 +119,7 @@ namespace Scada.WebEngine.Compiler.Tests
         {
             CompileContext context = Compile().Item1;
 
-            Assert.Equal(new[] { "1:Boolean", "2:Number", "3:String", "4:String" }, ReadXml(context, "Start/VariableTypes.xml")
+            Assert.Equal(new[] { "1:Boolean", "2:Number", "3:String", "4:String" }, ReadBundleXml(context, "Start/VariableTypes.xml")
                 .Descendants("VariableType").Select(x => x.Attribute("TypeID").Value + ":" + x.Attribute("Datatype").Value));
             Assert.Equal(new[] { "1", "2", "3", "4" }, Metadata(context, "VariableTypeMetadata", "TypeId"));
         }
@@ -134,7 +129,7 @@ namespace Scada.WebEngine.Compiler.Tests
         {
             CompileContext context = Compile().Item1;
 
-            Assert.Equal("AUTOSTART", ReadXml(context, "Start/Scripts.xml").Descendants("Script").Single().Attribute("Name").Value);
+            Assert.Equal("AUTOSTART", ReadBundleXml(context, "Start/Scripts.xml").Descendants("Script").Single().Attribute("Name").Value);
             Assert.Equal(new[] { "AUTOSTART" }, Metadata(context, "ScriptMetadata", "Name"));
             Assert.Equal(new[]
             {
@@ -147,7 +142,7 @@ namespace Scada.WebEngine.Compiler.Tests
         public void ProjectPalettesAreCompletedFromGlobalOnesAndMissingGlobalOnesAddedAndFilled()
         {
             CompileContext context = Compile().Item1;
-            Dictionary<string, string> palettes = ReadXml(context, "Start/ColorPalettes.xml").Descendants("ColorPalette")
+            Dictionary<string, string> palettes = ReadBundleXml(context, "Start/ColorPalettes.xml").Descendants("ColorPalette")
                 .ToDictionary(x => x.Attribute("PaletteName").Value, x => x.Attribute("PaletteColors").Value);
 
             Assert.Equal("#FFFFFF;#111111;#FF0000;", palettes["Day"]);

@@ -178,7 +178,7 @@ namespace Scada.WebEngine.Compiler.Tests
             Assert.Equal("Bitmaps/anim.gif", (string)pictures.Descendants("Screen").First().Attribute("BackgroundPic"));
             Assert.Equal("Bitmaps/pic.png", (string)Named(pictures, "Button").Attribute("FileName"));
             Assert.Equal("Bitmaps/pic.png", (string)Named(pictures, "Ok").Attribute("FileName"));
-            XElement images = XDocument.Parse(ReadBundleFile(result.Item1, "Workspace.xml")).Root.Element("ImageFiles");
+            XElement images = ReadBundleXml(result.Item1, "Workspace.xml").Root.Element("ImageFiles");
             Assert.Equal(new[] { "Bitmaps/anim.gif image/png", "Bitmaps/pic.png image/png" },
                 images.Elements().Select(x => x.Element("FileName").Value + " " + x.Element("ContentType").Value).OrderBy(x => x));
             using (ZipArchive archive = ZipFile.OpenRead(result.Item1.LastDataBundleFilePath))
@@ -209,7 +209,7 @@ namespace Scada.WebEngine.Compiler.Tests
         {
             var result = Compile();
             XDocument pictures = Pictures(result.Item1);
-            List<XElement> frames = XDocument.Parse(ReadBundleFile(result.Item1, "Start/Templates.xml")).Descendants("Frame").ToList();
+            List<XElement> frames = ReadBundleXml(result.Item1, "Start/Templates.xml").Descendants("Frame").ToList();
 
             Assert.Equal(new[] { "Frame", "Popup" }, frames.Select(x => (string)x.Attribute("TemplateName")));
             Assert.Equal("#FFFFFF", ColorRef(frames[0], "BackgroundColor").Attribute("Color").Value);
@@ -226,7 +226,7 @@ namespace Scada.WebEngine.Compiler.Tests
 
         private XDocument Pictures(CompileContext context)
         {
-            return XDocument.Parse(ReadBundleFile(context, "Start/DynPictures.xml"));
+            return ReadBundleXml(context, "Start/DynPictures.xml");
         }
 
         private static XElement Named(XContainer container, string name)
