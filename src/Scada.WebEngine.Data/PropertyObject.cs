@@ -104,11 +104,11 @@ namespace Scada.WebEngine.Data
         }
 
         /// <summary>
-        /// True when the property is declared or a value was set.
+        /// True when a value was set.
         /// </summary>
         public bool HasProperty(string propertyName)
         {
-            return _properties.ContainsKey(propertyName) || _declarations.Any(x => x.Key == propertyName);
+            return _properties.ContainsKey(propertyName);
         }
 
         public IEnumerable<T> GetPropertyArray<T>(string propertyName)

@@ -72,22 +72,22 @@ namespace Scada.WebEngine.Compiler.Tests
         }
 
         [Fact]
-        public void BadValuesAndUnmappedElementsArePostedAndReadingGoesOn()
+        public void BadValuesAndUnmappedObjectElementsArePostedUndeclaredChildElementsSkipped()
         {
             var sink = new RecordingSink();
             var deleted = new List<IPropertyObject>();
             const string elements = "<Pictures><Picture ShortName='Main'><Elements>" +
-                "<Element TypeID='101' Name='Bad' StartX='abc' /><Gadget /><Element TypeID='102' Name='Good' />" +
+                "<Element TypeID='101' StartX='abc' Name='Bad' /><Gadget /><Element TypeID='102' Name='Good' />" +
                 "</Elements><Unknown><Element TypeID='101' /></Unknown></Picture></Pictures>";
 
             ElementSource[] read = Read(elements, sink, notify: (parents, o) => deleted.Add(o)).GetItems<ScreenSource>("Pictures").Single().Elements.ToArray();
 
             Assert.Equal(new[] { "Good" }, read.Select(x => x.Name));
             Assert.Equal("Bad", ((ElementSource)deleted.Single()).Name);
-            Assert.Equal(new[] { "ObjectModelValueNotSupported", "ObjectModelMappingError", "ObjectModelMappingError" }, sink.Messages.Select(x => x.Item1));
+            Assert.Equal(new[] { "ObjectModelValueNotSupported", "ObjectModelMappingError" }, sink.Messages.Select(x => x.Item1));
+            Assert.EndsWith("/ScreenSource[Main]/LineElementSource[Bad]", (string)sink.Messages[0].Item2[0]);
             Assert.Equal(new object[] { "StartX", "abc" }, sink.Messages[0].Item2.Skip(1));
             Assert.Equal("Gadget", sink.Messages[1].Item2[1]);
-            Assert.Equal("Unknown", sink.Messages[2].Item2[1]);
 
             read = Read(elements, sink, removeObjectsWithUnsupportedValues: false).GetItems<ScreenSource>("Pictures").Single().Elements.ToArray();
             Assert.Equal(new[] { "Bad", "Good" }, read.Select(x => x.Name));

@@ -69,6 +69,7 @@ namespace Scada.WebEngine.Compiler.Tests
             Assert.Equal("PaletteIndex=1 Opacity=0.75", Describe(ColorRef(rect, "BackColor")));
             Assert.Equal("AutomaticColor=SameAsBackColor PaletteIndex=1 Opacity=1", Describe(ColorRef(rect, "BackColor2")));
             Assert.Equal("Color=#00FF00 Opacity=1", Describe(ColorRef(rect, "LineColorEx")));
+            Assert.Null(Named(pictures, "Inner").Element("BackColor2"));
             XElement line = Named(pictures, "Line");
             Assert.Equal("Color=#0000FF Opacity=0.5", Describe(ColorRef(line, "LineColorEx")));
             Assert.Equal("1", (string)line.Attribute("LineWidth"));

@@ -171,7 +171,7 @@ namespace Scada.WebEngine.Data.Serializer
 
             private bool ReadAttributes(XElement element, PropertyObject propertyObject, Stack<IPropertyObject> parents)
             {
-                bool hasUnsupportedValue = false;
+                var unsupportedAttributes = new List<XAttribute>();
 
                 foreach (XAttribute attribute in element.Attributes())
                 {
@@ -185,12 +185,14 @@ namespace Scada.WebEngine.Data.Serializer
                     }
                     catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
                     {
-                        Serializer.PostMessage("ObjectModelValueNotSupported", Common.GetObjectPath(parents, propertyObject), attribute.Name.LocalName, attribute.Value);
-                        hasUnsupportedValue = true;
+                        unsupportedAttributes.Add(attribute);
                     }
                 }
 
-                return hasUnsupportedValue;
+                foreach (XAttribute attribute in unsupportedAttributes)
+                    Serializer.PostMessage("ObjectModelValueNotSupported", Common.GetObjectPath(parents, propertyObject), attribute.Name.LocalName, attribute.Value);
+
+                return unsupportedAttributes.Count > 0;
             }
 
             private void ReadProperty(XElement propertyElement, PropertyObject propertyObject, Stack<IPropertyObject> parents)
@@ -218,10 +220,6 @@ namespace Scada.WebEngine.Data.Serializer
                     }
 
                     propertyObject.SetPropertyValue(propertyName, list);
-                }
-                else
-                {
-                    Serializer.PostMessage("ObjectModelMappingError", Common.GetObjectPath(parents.Skip(1), propertyObject), propertyName);
                 }
             }
 
