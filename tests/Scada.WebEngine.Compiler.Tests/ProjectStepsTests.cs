@@ -62,12 +62,12 @@ namespace Scada.WebEngine.Compiler.Tests
             Assert.Equal(10, (int)font("Standard", 3).Attribute("FontSize"));
             Assert.Contains(Log, x => x.StartsWith("WARN00045: ") && x.EndsWith("[Odd]: The font 'NoSuchFace' is not installed."));
 
-            foreach (var filled in new[] { Tuple.Create("Standard", 0), Tuple.Create("Small", 0), Tuple.Create("Small", 1), Tuple.Create("Small", 3) })
+            foreach (var filled in new[] { Tuple.Create("Standard", 0), Tuple.Create("Small", 0), Tuple.Create("Small", 1), Tuple.Create("Small", 4), Tuple.Create("Standard", 4) })
             {
                 Assert.Equal("Arial", (string)font(filled.Item1, filled.Item2).Attribute("FontFamily"));
                 Assert.Equal(13, (int)font(filled.Item1, filled.Item2).Attribute("FontSize"));
             }
-            Assert.Equal(4, fontLists.Descendants("FontList").Last().Descendants("FontListItem").Count());
+            Assert.Equal(6, fontLists.Descendants("FontList").Last().Descendants("FontListItem").Count());
             Assert.Equal(new[] { "Standard", "Small" }, Metadata(context, "FontListMetadata", "Name"));
         }
 
@@ -145,7 +145,7 @@ namespace Scada.WebEngine.Compiler.Tests
             Dictionary<string, string> palettes = ReadBundleXml(context, "Start/ColorPalettes.xml").Descendants("ColorPalette")
                 .ToDictionary(x => x.Attribute("PaletteName").Value, x => x.Attribute("PaletteColors").Value);
 
-            Assert.Equal("#FFFFFF;#111111;#FF0000;", palettes["Day"]);
+            Assert.Equal("#FFFFFFFF;#111111;#FF0000;", palettes["Day"]);
             Assert.Equal("#0A0A0A;#0B0B0B;#0C0C0C;#0D0D0D;", palettes["Dusk"]);
             Assert.Equal("#000000;#FFFFFF;#FFFFFF;#FFFFFF;", palettes["Night"]);
             Assert.Equal(new[] { "Day", "Dusk", "Night" }, Metadata(context, "ColorPaletteMetadata", "Name"));

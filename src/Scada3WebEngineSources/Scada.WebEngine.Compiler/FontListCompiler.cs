@@ -47,7 +47,7 @@ namespace Scada.WebEngine.Compiler
                     ITemplate fontListTemplate = visitor.Visit(fontListSource, null);
                     if (fontListTemplate != null)
                     {
-                        fontNumberMaxValue = Math.Max(((FontListTemplate) fontListTemplate).Fonts.Count(), fontNumberMaxValue);
+                        fontNumberMaxValue = Math.Max(((FontListTemplate) fontListTemplate).Fonts.Select(x => x.Number).DefaultIfEmpty().Max(), fontNumberMaxValue);
                         apartmentTemplate.AddPropertyListValue("FontLists", fontListTemplate);
                     }
                 }

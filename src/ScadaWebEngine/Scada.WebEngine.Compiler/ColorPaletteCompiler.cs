@@ -144,10 +144,12 @@ namespace Scada.WebEngine.Compiler
 			ColorPaletteTemplate projectColorPalette,
 			ref int colorCount)
 		{
-			if (globalColorPalette.PaletteColors.Length >= projectColorPalette.PaletteColors.Length)
+			string[] globalColors = globalColorPalette.PaletteColors.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+			int projectColorsCount = projectColorPalette.PaletteColors.Split(new[] { ';' },
+				StringSplitOptions.RemoveEmptyEntries).Length;
+			if (globalColors.Length >= projectColorsCount)
 			{
-				projectColorPalette.PaletteColors += globalColorPalette.PaletteColors.Substring(
-					projectColorPalette.PaletteColors.Length);
+				projectColorPalette.PaletteColors += string.Concat(globalColors.Skip(projectColorsCount).Select(x => x + ";"));
 			}
 
 			colorCount = Math.Max(projectColorPalette.PaletteColors.Split(new[] { ';' },

@@ -77,10 +77,10 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public T[] GetItems<T>(string keyName)
             where T : IPropertyObject
         {
-            ApartmentSource found = Apartments.FirstOrDefault(x => x.Properties.ContainsKey(keyName));
+            ApartmentSource[] found = Apartments.Where(x => x.Properties.ContainsKey(keyName)).ToArray();
 
-            if (found != null)
-                return (found.Properties[keyName] as List<IPropertyObject>).Cast<T>().ToArray();
+            if (found.Length > 0)
+                return found.SelectMany(x => (x.Properties[keyName] as List<IPropertyObject>).Cast<T>()).ToArray();
 
             return new T[] { };
         }
