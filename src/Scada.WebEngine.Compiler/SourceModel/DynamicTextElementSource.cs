@@ -85,7 +85,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public MdiFunctionTypes ExecScreenFunctionId
         {
             get { return GetProperty<MdiFunctionTypes>("ExecScreenFunctionId", MdiFunctionTypes.NotUsed); }
-            set { SetPropertyValue<MdiFunctionTypes>("ExecScreenFunctionId", (MdiFunctionTypes)value); }
+            set { SetPropertyValue<MdiFunctionTypes>("ExecScreenFunctionId", value); }
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool Wordbreak
         {
             get { return GetProperty<bool>("Wordbreak", false); }
-            set { SetPropertyValue<bool>("Wordbreak", (bool)value); }
+            set { SetPropertyValue<bool>("Wordbreak", value); }
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string Font
         {
             get { return GetProperty<string>("Font"); }
-            set { SetPropertyValue<string>("Font", (string)value); }
+            set { SetPropertyValue<string>("Font", value); }
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int HorizontalAlign
         {
             get { return GetProperty<int>("HorizontalAlign", 0); }
-            set { SetPropertyValue<int>("HorizontalAlign", (int)value); }
+            set { SetPropertyValue<int>("HorizontalAlign", value); }
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int VerticalAlign
         {
             get { return GetProperty<int>("VerticalAlign", 0); }
-            set { SetPropertyValue<int>("VerticalAlign", (int)value); }
+            set { SetPropertyValue<int>("VerticalAlign", value); }
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string TextColor
         {
             get { return GetProperty<string>("TextColor"); }
-            set { SetPropertyValue<string>("TextColor", (string)value); }
+            set { SetPropertyValue<string>("TextColor", value); }
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource LnClVariable
         {
             get { return GetProperty<VarBindingSource>("LnClVariable"); }
-            set { SetPropertyValue<VarBindingSource>("LnClVariable", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("LnClVariable", value); }
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool Transparent
         {
             get { return GetProperty<bool>("Transparent", false); }
-            set { SetPropertyValue<bool>("Transparent", (bool)value); }
+            set { SetPropertyValue<bool>("Transparent", value); }
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource BkClVariable
         {
             get { return GetProperty<VarBindingSource>("BkClVariable"); }
-            set { SetPropertyValue<VarBindingSource>("BkClVariable", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("BkClVariable", value); }
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string BackColor
         {
             get { return GetProperty<string>("BackColor"); }
-            set { SetPropertyValue<string>("BackColor", (string)value); }
+            set { SetPropertyValue<string>("BackColor", value); }
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public System.Nullable<int> AlphaBackColor
         {
             get { return GetProperty<System.Nullable<int>>("AlphaBackColor"); }
-            set { SetPropertyValue<System.Nullable<int>>("AlphaBackColor", (System.Nullable<int>)value); }
+            set { SetPropertyValue<System.Nullable<int>>("AlphaBackColor", value); }
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool? UseBlinkColor
         {
             get { return GetProperty<System.Nullable<bool>>("UseBlinkColor"); }
-            set { SetPropertyValue<System.Nullable<bool>>("UseBlinkColor", (System.Nullable<bool>)value); }
+            set { SetPropertyValue<System.Nullable<bool>>("UseBlinkColor", value); }
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource BlinkVar
         {
             get { return GetProperty<VarBindingSource>("BlinkVar"); }
-            set { SetPropertyValue<VarBindingSource>("BlinkVar", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("BlinkVar", value); }
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int VisibilityType
         {
             get { return GetProperty<int>("VisibilityType", 0); }
-            set { SetPropertyValue<int>("VisibilityType", (int)value); }
+            set { SetPropertyValue<int>("VisibilityType", value); }
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool VisibilityFromLimit
         {
             get { return GetProperty<bool>("VisibilityFromLimit", false); }
-            set { SetPropertyValue<bool>("VisibilityFromLimit", (bool)value); }
+            set { SetPropertyValue<bool>("VisibilityFromLimit", value); }
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double VisibilityFrom
         {
             get { return GetProperty<double>("VisibilityFrom", 0); }
-            set { SetPropertyValue<double>("VisibilityFrom", (double)value); }
+            set { SetPropertyValue<double>("VisibilityFrom", value); }
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double VisibilityTo
         {
             get { return GetProperty<double>("VisibilityTo", 0); }
-            set { SetPropertyValue<double>("VisibilityTo", (double)value); }
+            set { SetPropertyValue<double>("VisibilityTo", value); }
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string InterlockingName
         {
             get { return GetProperty<string>("InterlockingName"); }
-            set { SetPropertyValue<string>("InterlockingName", (string)value); }
+            set { SetPropertyValue<string>("InterlockingName", value); }
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool VisibleWhenInterlocked
         {
             get { return GetProperty<bool>("VisibleWhenInterlocked", false); }
-            set { SetPropertyValue<bool>("VisibleWhenInterlocked", (bool)value); }
+            set { SetPropertyValue<bool>("VisibleWhenInterlocked", value); }
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource VisVariable
         {
             get { return GetProperty<VarBindingSource>("VisVariable"); }
-            set { SetPropertyValue<VarBindingSource>("VisVariable", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("VisVariable", value); }
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double XVarMin
         {
             get { return GetProperty<double>("XVarMin", 0); }
-            set { SetPropertyValue<double>("XVarMin", (double)value); }
+            set { SetPropertyValue<double>("XVarMin", value); }
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double XVarMax
         {
             get { return GetProperty<double>("XVarMax", 0); }
-            set { SetPropertyValue<double>("XVarMax", (double)value); }
+            set { SetPropertyValue<double>("XVarMax", value); }
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int XViewMin
         {
             get { return GetProperty<int>("XViewMin", 0); }
-            set { SetPropertyValue<int>("XViewMin", (int)value); }
+            set { SetPropertyValue<int>("XViewMin", value); }
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int XViewMax
         {
             get { return GetProperty<int>("XViewMax", 0); }
-            set { SetPropertyValue<int>("XViewMax", (int)value); }
+            set { SetPropertyValue<int>("XViewMax", value); }
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double YVarMin
         {
             get { return GetProperty<double>("YVarMin", 0); }
-            set { SetPropertyValue<double>("YVarMin", (double)value); }
+            set { SetPropertyValue<double>("YVarMin", value); }
         }
 
         /// <summary>
@@ -339,7 +339,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double YVarMax
         {
             get { return GetProperty<double>("YVarMax", 0); }
-            set { SetPropertyValue<double>("YVarMax", (double)value); }
+            set { SetPropertyValue<double>("YVarMax", value); }
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int YViewMin
         {
             get { return GetProperty<int>("YViewMin", 0); }
-            set { SetPropertyValue<int>("YViewMin", (int)value); }
+            set { SetPropertyValue<int>("YViewMin", value); }
         }
 
         /// <summary>
@@ -359,7 +359,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int YViewMax
         {
             get { return GetProperty<int>("YViewMax", 0); }
-            set { SetPropertyValue<int>("YViewMax", (int)value); }
+            set { SetPropertyValue<int>("YViewMax", value); }
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource XVar
         {
             get { return GetProperty<VarBindingSource>("XVar"); }
-            set { SetPropertyValue<VarBindingSource>("XVar", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("XVar", value); }
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource YVar
         {
             get { return GetProperty<VarBindingSource>("YVar"); }
-            set { SetPropertyValue<VarBindingSource>("YVar", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("YVar", value); }
         }
 
         /// <summary>
@@ -389,7 +389,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double TwistVarMin
         {
             get { return GetProperty<double>("TwistVarMin", 0); }
-            set { SetPropertyValue<double>("TwistVarMin", (double)value); }
+            set { SetPropertyValue<double>("TwistVarMin", value); }
         }
 
         /// <summary>
@@ -399,7 +399,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double TwistVarMax
         {
             get { return GetProperty<double>("TwistVarMax", 0); }
-            set { SetPropertyValue<double>("TwistVarMax", (double)value); }
+            set { SetPropertyValue<double>("TwistVarMax", value); }
         }
 
         /// <summary>
@@ -409,7 +409,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int TwistViewMin
         {
             get { return GetProperty<int>("TwistViewMin", 0); }
-            set { SetPropertyValue<int>("TwistViewMin", (int)value); }
+            set { SetPropertyValue<int>("TwistViewMin", value); }
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int TwistViewMax
         {
             get { return GetProperty<int>("TwistViewMax", 0); }
-            set { SetPropertyValue<int>("TwistViewMax", (int)value); }
+            set { SetPropertyValue<int>("TwistViewMax", value); }
         }
 
         /// <summary>
@@ -429,7 +429,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource TwistVar
         {
             get { return GetProperty<VarBindingSource>("TwistVar"); }
-            set { SetPropertyValue<VarBindingSource>("TwistVar", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("TwistVar", value); }
         }
 
         /// <summary>
@@ -439,7 +439,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double XZoomVarMin
         {
             get { return GetProperty<double>("XZoomVarMin", 0); }
-            set { SetPropertyValue<double>("XZoomVarMin", (double)value); }
+            set { SetPropertyValue<double>("XZoomVarMin", value); }
         }
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double XZoomVarMax
         {
             get { return GetProperty<double>("XZoomVarMax", 0); }
-            set { SetPropertyValue<double>("XZoomVarMax", (double)value); }
+            set { SetPropertyValue<double>("XZoomVarMax", value); }
         }
 
         /// <summary>
@@ -459,7 +459,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int XZoomViewMin
         {
             get { return GetProperty<int>("XZoomViewMin", 0); }
-            set { SetPropertyValue<int>("XZoomViewMin", (int)value); }
+            set { SetPropertyValue<int>("XZoomViewMin", value); }
         }
 
         /// <summary>
@@ -469,7 +469,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int XZoomViewMax
         {
             get { return GetProperty<int>("XZoomViewMax", 0); }
-            set { SetPropertyValue<int>("XZoomViewMax", (int)value); }
+            set { SetPropertyValue<int>("XZoomViewMax", value); }
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double YZoomVarMin
         {
             get { return GetProperty<double>("YZoomVarMin", 0); }
-            set { SetPropertyValue<double>("YZoomVarMin", (double)value); }
+            set { SetPropertyValue<double>("YZoomVarMin", value); }
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double YZoomVarMax
         {
             get { return GetProperty<double>("YZoomVarMax", 0); }
-            set { SetPropertyValue<double>("YZoomVarMax", (double)value); }
+            set { SetPropertyValue<double>("YZoomVarMax", value); }
         }
 
         /// <summary>
@@ -499,7 +499,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int YZoomViewMin
         {
             get { return GetProperty<int>("YZoomViewMin", 0); }
-            set { SetPropertyValue<int>("YZoomViewMin", (int)value); }
+            set { SetPropertyValue<int>("YZoomViewMin", value); }
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int YZoomViewMax
         {
             get { return GetProperty<int>("YZoomViewMax", 0); }
-            set { SetPropertyValue<int>("YZoomViewMax", (int)value); }
+            set { SetPropertyValue<int>("YZoomViewMax", value); }
         }
 
         /// <summary>
@@ -519,7 +519,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource XVarZoom
         {
             get { return GetProperty<VarBindingSource>("XVarZoom"); }
-            set { SetPropertyValue<VarBindingSource>("XVarZoom", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("XVarZoom", value); }
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource YVarZoom
         {
             get { return GetProperty<VarBindingSource>("YVarZoom"); }
-            set { SetPropertyValue<VarBindingSource>("YVarZoom", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("YVarZoom", value); }
         }
 
         /// <summary>
@@ -538,8 +538,8 @@ namespace Scada.WebEngine.Compiler.SourceModel
         /// <value>Уровень пароля (бита разрешений), необходимый для активации элемента. Значение 0 - не требуется.</value>
         public ushort PasswordLevel
         {
-            get { return GetProperty<ushort>("PasswordLevel", (ushort)0); }
-            set { SetPropertyValue<ushort>("PasswordLevel", (ushort)value); }
+            get { return GetProperty<ushort>("PasswordLevel", 0); }
+            set { SetPropertyValue<ushort>("PasswordLevel", value); }
         }
 
         /// <summary>
@@ -549,7 +549,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool IsSetValue
         {
             get { return GetProperty<bool>("IsSetValue", false); }
-            set { SetPropertyValue<bool>("IsSetValue", (bool)value); }
+            set { SetPropertyValue<bool>("IsSetValue", value); }
         }
 
         /// <summary>
@@ -559,7 +559,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool Preset
         {
             get { return GetProperty<bool>("Preset", false); }
-            set { SetPropertyValue<bool>("Preset", (bool)value); }
+            set { SetPropertyValue<bool>("Preset", value); }
         }
 
         /// <summary>
@@ -569,7 +569,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string SetValueText
         {
             get { return GetProperty<string>("SetValueText"); }
-            set { SetPropertyValue<string>("SetValueText", (string)value); }
+            set { SetPropertyValue<string>("SetValueText", value); }
         }
 
         /// <summary>
@@ -579,7 +579,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double SetValue
         {
             get { return GetProperty<double>("SetValue", 0); }
-            set { SetPropertyValue<double>("SetValue", (double)value); }
+            set { SetPropertyValue<double>("SetValue", value); }
         }
 
         /// <summary>
@@ -589,7 +589,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool LimitFromVar
         {
             get { return GetProperty<bool>("LimitFromVar", false); }
-            set { SetPropertyValue<bool>("LimitFromVar", (bool)value); }
+            set { SetPropertyValue<bool>("LimitFromVar", value); }
         }
 
         /// <summary>
@@ -599,7 +599,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double Min
         {
             get { return GetProperty<double>("Min", 0); }
-            set { SetPropertyValue<double>("Min", (double)value); }
+            set { SetPropertyValue<double>("Min", value); }
         }
 
         /// <summary>
@@ -609,7 +609,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double Max
         {
             get { return GetProperty<double>("Max", 0); }
-            set { SetPropertyValue<double>("Max", (double)value); }
+            set { SetPropertyValue<double>("Max", value); }
         }
 
         /// <summary>
@@ -619,7 +619,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource DynEleVar
         {
             get { return GetProperty<VarBindingSource>("DynEleVar"); }
-            set { SetPropertyValue<VarBindingSource>("DynEleVar", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("DynEleVar", value); }
         }
 
         /// <summary>
@@ -629,7 +629,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string DynText
         {
             get { return GetProperty<string>("DynText"); }
-            set { SetPropertyValue<string>("DynText", (string)value); }
+            set { SetPropertyValue<string>("DynText", value); }
         }
 
         /// <summary>
@@ -639,7 +639,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool TranslateText
         {
             get { return GetProperty<bool>("TranslateText", false); }
-            set { SetPropertyValue<bool>("TranslateText", (bool)value); }
+            set { SetPropertyValue<bool>("TranslateText", value); }
         }
 
         /// <summary>
@@ -649,7 +649,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public TextSources TextSource
         {
             get { return GetProperty<TextSources>("TextSource", TextSources.LimitText); }
-            set { SetPropertyValue<TextSources>("TextSource", (TextSources)value); }
+            set { SetPropertyValue<TextSources>("TextSource", value); }
         }
 
         /// <summary>
@@ -659,7 +659,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool LimitColor
         {
             get { return GetProperty<bool>("LimitColor", false); }
-            set { SetPropertyValue<bool>("LimitColor", (bool)value); }
+            set { SetPropertyValue<bool>("LimitColor", value); }
         }
     }
 }

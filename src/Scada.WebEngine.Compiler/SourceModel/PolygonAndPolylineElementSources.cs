@@ -63,7 +63,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("LnClVariable", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("LnClVariable", null);
         }
 
         set
@@ -76,7 +76,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("LineWidth", (Int32)0);
+            return this.GetProperty<Int32>("LineWidth", 0);
         }
 
         set
@@ -89,7 +89,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("LineType", (Int32)0);
+            return this.GetProperty<Int32>("LineType", 0);
         }
 
         set
@@ -102,7 +102,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<String>("LineColorEx", (String)null);
+            return this.GetProperty<String>("LineColorEx", null);
         }
 
         set
@@ -115,7 +115,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("AlphaLineColor", (Int32)0);
+            return this.GetProperty<Int32>("AlphaLineColor", 0);
         }
 
         set
@@ -128,7 +128,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("FillPattern", (Int32)0);
+            return this.GetProperty<Int32>("FillPattern", 0);
         }
 
         set
@@ -141,7 +141,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("Lightning", (Int32)0);
+            return this.GetProperty<Int32>("Lightning", 0);
         }
 
         set
@@ -154,7 +154,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("BkCl2Variable", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("BkCl2Variable", null);
         }
 
         set
@@ -167,7 +167,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<String>("BackColor2", (String)null);
+            return this.GetProperty<String>("BackColor2", null);
         }
 
         set
@@ -180,7 +180,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("AlphaBackColor2", (Int32)0);
+            return this.GetProperty<Int32>("AlphaBackColor2", 0);
         }
 
         set
@@ -193,7 +193,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("ColorGradientOffset", (Int32)0);
+            return this.GetProperty<Int32>("ColorGradientOffset", 0);
         }
 
         set
@@ -206,7 +206,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("ColorGradientAngle", (Int32)0);
+            return this.GetProperty<Int32>("ColorGradientAngle", 0);
         }
 
         set
@@ -219,7 +219,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("BkClVariable", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("BkClVariable", null);
         }
 
         set
@@ -232,7 +232,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<String>("BackColor", (String)null);
+            return this.GetProperty<String>("BackColor", null);
         }
 
         set
@@ -245,7 +245,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Nullable<Int32>>("AlphaBackColor", (Nullable<Int32>)null);
+            return this.GetProperty<Nullable<Int32>>("AlphaBackColor", null);
         }
 
         set
@@ -258,7 +258,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("VisibilityType", (Int32)0);
+            return this.GetProperty<Int32>("VisibilityType", 0);
         }
 
         set
@@ -271,7 +271,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Boolean>("VisibilityFromLimit", (Boolean)false);
+            return this.GetProperty<Boolean>("VisibilityFromLimit", false);
         }
 
         set
@@ -284,7 +284,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("VisibilityFrom", (Double)0.0);
+            return this.GetProperty<Double>("VisibilityFrom", 0.0);
         }
 
         set
@@ -297,7 +297,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("VisibilityTo", (Double)0.0);
+            return this.GetProperty<Double>("VisibilityTo", 0.0);
         }
 
         set
@@ -310,7 +310,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<String>("InterlockingName", (String)null);
+            return this.GetProperty<String>("InterlockingName", null);
         }
 
         set
@@ -323,7 +323,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Boolean>("VisibleWhenInterlocked", (Boolean)false);
+            return this.GetProperty<Boolean>("VisibleWhenInterlocked", false);
         }
 
         set
@@ -336,7 +336,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("VisVariable", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("VisVariable", null);
         }
 
         set
@@ -349,7 +349,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Nullable<Boolean>>("UseBlinkColor", (Nullable<Boolean>)null);
+            return this.GetProperty<Nullable<Boolean>>("UseBlinkColor", null);
         }
 
         set
@@ -362,7 +362,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("BlinkVar", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("BlinkVar", null);
         }
 
         set
@@ -375,7 +375,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("XVarMin", (Double)0.0);
+            return this.GetProperty<Double>("XVarMin", 0.0);
         }
 
         set
@@ -388,7 +388,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("XVarMax", (Double)0.0);
+            return this.GetProperty<Double>("XVarMax", 0.0);
         }
 
         set
@@ -401,7 +401,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("XViewMin", (Int32)0);
+            return this.GetProperty<Int32>("XViewMin", 0);
         }
 
         set
@@ -414,7 +414,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("XViewMax", (Int32)0);
+            return this.GetProperty<Int32>("XViewMax", 0);
         }
 
         set
@@ -427,7 +427,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("YVarMin", (Double)0.0);
+            return this.GetProperty<Double>("YVarMin", 0.0);
         }
 
         set
@@ -440,7 +440,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("YVarMax", (Double)0.0);
+            return this.GetProperty<Double>("YVarMax", 0.0);
         }
 
         set
@@ -453,7 +453,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("YViewMin", (Int32)0);
+            return this.GetProperty<Int32>("YViewMin", 0);
         }
 
         set
@@ -466,7 +466,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("YViewMax", (Int32)0);
+            return this.GetProperty<Int32>("YViewMax", 0);
         }
 
         set
@@ -479,7 +479,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("XVar", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("XVar", null);
         }
 
         set
@@ -492,7 +492,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("YVar", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("YVar", null);
         }
 
         set
@@ -505,7 +505,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("XZoomVarMin", (Double)0.0);
+            return this.GetProperty<Double>("XZoomVarMin", 0.0);
         }
 
         set
@@ -518,7 +518,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("XZoomVarMax", (Double)0.0);
+            return this.GetProperty<Double>("XZoomVarMax", 0.0);
         }
 
         set
@@ -531,7 +531,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("XZoomViewMin", (Int32)0);
+            return this.GetProperty<Int32>("XZoomViewMin", 0);
         }
 
         set
@@ -544,7 +544,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("XZoomViewMax", (Int32)0);
+            return this.GetProperty<Int32>("XZoomViewMax", 0);
         }
 
         set
@@ -557,7 +557,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("YZoomVarMin", (Double)0.0);
+            return this.GetProperty<Double>("YZoomVarMin", 0.0);
         }
 
         set
@@ -570,7 +570,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("YZoomVarMax", (Double)0.0);
+            return this.GetProperty<Double>("YZoomVarMax", 0.0);
         }
 
         set
@@ -583,7 +583,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("YZoomViewMin", (Int32)0);
+            return this.GetProperty<Int32>("YZoomViewMin", 0);
         }
 
         set
@@ -596,7 +596,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("YZoomViewMax", (Int32)0);
+            return this.GetProperty<Int32>("YZoomViewMax", 0);
         }
 
         set
@@ -609,7 +609,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("XVarZoom", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("XVarZoom", null);
         }
 
         set
@@ -622,7 +622,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("YVarZoom", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("YVarZoom", null);
         }
 
         set
@@ -635,7 +635,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("TwistVarMin", (Double)0.0);
+            return this.GetProperty<Double>("TwistVarMin", 0.0);
         }
 
         set
@@ -648,7 +648,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("TwistVarMax", (Double)0.0);
+            return this.GetProperty<Double>("TwistVarMax", 0.0);
         }
 
         set
@@ -661,7 +661,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("TwistViewMin", (Int32)0);
+            return this.GetProperty<Int32>("TwistViewMin", 0);
         }
 
         set
@@ -674,7 +674,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("TwistViewMax", (Int32)0);
+            return this.GetProperty<Int32>("TwistViewMax", 0);
         }
 
         set
@@ -687,7 +687,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("TwistVar", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("TwistVar", null);
         }
 
         set
@@ -700,7 +700,7 @@ public class PolygonElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<String>("Coordinates", (String)null);
+            return this.GetProperty<String>("Coordinates", null);
         }
 
         set
@@ -764,7 +764,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("LnClVariable", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("LnClVariable", null);
         }
 
         set
@@ -777,7 +777,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("LineWidth", (Int32)0);
+            return this.GetProperty<Int32>("LineWidth", 0);
         }
 
         set
@@ -790,7 +790,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("LineType", (Int32)0);
+            return this.GetProperty<Int32>("LineType", 0);
         }
 
         set
@@ -803,7 +803,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<String>("LineColorEx", (String)null);
+            return this.GetProperty<String>("LineColorEx", null);
         }
 
         set
@@ -816,7 +816,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("AlphaLineColor", (Int32)0);
+            return this.GetProperty<Int32>("AlphaLineColor", 0);
         }
 
         set
@@ -829,7 +829,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("LineCapScale", (Double)0.0);
+            return this.GetProperty<Double>("LineCapScale", 0.0);
         }
 
         set
@@ -842,7 +842,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("LineCapStart", (Int32)0);
+            return this.GetProperty<Int32>("LineCapStart", 0);
         }
 
         set
@@ -855,7 +855,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("LineCapEnd", (Int32)0);
+            return this.GetProperty<Int32>("LineCapEnd", 0);
         }
 
         set
@@ -868,7 +868,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("VisibilityType", (Int32)0);
+            return this.GetProperty<Int32>("VisibilityType", 0);
         }
 
         set
@@ -881,7 +881,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Boolean>("VisibilityFromLimit", (Boolean)false);
+            return this.GetProperty<Boolean>("VisibilityFromLimit", false);
         }
 
         set
@@ -894,7 +894,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("VisibilityFrom", (Double)0.0);
+            return this.GetProperty<Double>("VisibilityFrom", 0.0);
         }
 
         set
@@ -907,7 +907,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("VisibilityTo", (Double)0.0);
+            return this.GetProperty<Double>("VisibilityTo", 0.0);
         }
 
         set
@@ -920,7 +920,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<String>("InterlockingName", (String)null);
+            return this.GetProperty<String>("InterlockingName", null);
         }
 
         set
@@ -933,7 +933,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Boolean>("VisibleWhenInterlocked", (Boolean)false);
+            return this.GetProperty<Boolean>("VisibleWhenInterlocked", false);
         }
 
         set
@@ -946,7 +946,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("VisVariable", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("VisVariable", null);
         }
 
         set
@@ -959,7 +959,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Nullable<Boolean>>("UseBlinkColor", (Nullable<Boolean>)null);
+            return this.GetProperty<Nullable<Boolean>>("UseBlinkColor", null);
         }
 
         set
@@ -972,7 +972,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("BlinkVar", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("BlinkVar", null);
         }
 
         set
@@ -985,7 +985,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("XVarMin", (Double)0.0);
+            return this.GetProperty<Double>("XVarMin", 0.0);
         }
 
         set
@@ -998,7 +998,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("XVarMax", (Double)0.0);
+            return this.GetProperty<Double>("XVarMax", 0.0);
         }
 
         set
@@ -1011,7 +1011,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("XViewMin", (Int32)0);
+            return this.GetProperty<Int32>("XViewMin", 0);
         }
 
         set
@@ -1024,7 +1024,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("XViewMax", (Int32)0);
+            return this.GetProperty<Int32>("XViewMax", 0);
         }
 
         set
@@ -1037,7 +1037,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("YVarMin", (Double)0.0);
+            return this.GetProperty<Double>("YVarMin", 0.0);
         }
 
         set
@@ -1050,7 +1050,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("YVarMax", (Double)0.0);
+            return this.GetProperty<Double>("YVarMax", 0.0);
         }
 
         set
@@ -1063,7 +1063,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("YViewMin", (Int32)0);
+            return this.GetProperty<Int32>("YViewMin", 0);
         }
 
         set
@@ -1076,7 +1076,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("YViewMax", (Int32)0);
+            return this.GetProperty<Int32>("YViewMax", 0);
         }
 
         set
@@ -1089,7 +1089,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("XVar", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("XVar", null);
         }
 
         set
@@ -1102,7 +1102,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("YVar", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("YVar", null);
         }
 
         set
@@ -1115,7 +1115,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("XZoomVarMin", (Double)0.0);
+            return this.GetProperty<Double>("XZoomVarMin", 0.0);
         }
 
         set
@@ -1128,7 +1128,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("XZoomVarMax", (Double)0.0);
+            return this.GetProperty<Double>("XZoomVarMax", 0.0);
         }
 
         set
@@ -1141,7 +1141,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("XZoomViewMin", (Int32)0);
+            return this.GetProperty<Int32>("XZoomViewMin", 0);
         }
 
         set
@@ -1154,7 +1154,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("XZoomViewMax", (Int32)0);
+            return this.GetProperty<Int32>("XZoomViewMax", 0);
         }
 
         set
@@ -1167,7 +1167,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("YZoomVarMin", (Double)0.0);
+            return this.GetProperty<Double>("YZoomVarMin", 0.0);
         }
 
         set
@@ -1180,7 +1180,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("YZoomVarMax", (Double)0.0);
+            return this.GetProperty<Double>("YZoomVarMax", 0.0);
         }
 
         set
@@ -1193,7 +1193,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("YZoomViewMin", (Int32)0);
+            return this.GetProperty<Int32>("YZoomViewMin", 0);
         }
 
         set
@@ -1206,7 +1206,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("YZoomViewMax", (Int32)0);
+            return this.GetProperty<Int32>("YZoomViewMax", 0);
         }
 
         set
@@ -1219,7 +1219,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("XVarZoom", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("XVarZoom", null);
         }
 
         set
@@ -1232,7 +1232,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("YVarZoom", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("YVarZoom", null);
         }
 
         set
@@ -1245,7 +1245,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("TwistVarMin", (Double)0.0);
+            return this.GetProperty<Double>("TwistVarMin", 0.0);
         }
 
         set
@@ -1258,7 +1258,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Double>("TwistVarMax", (Double)0.0);
+            return this.GetProperty<Double>("TwistVarMax", 0.0);
         }
 
         set
@@ -1271,7 +1271,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("TwistViewMin", (Int32)0);
+            return this.GetProperty<Int32>("TwistViewMin", 0);
         }
 
         set
@@ -1284,7 +1284,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<Int32>("TwistViewMax", (Int32)0);
+            return this.GetProperty<Int32>("TwistViewMax", 0);
         }
 
         set
@@ -1297,7 +1297,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<VarBindingSource>("TwistVar", (VarBindingSource)null);
+            return this.GetProperty<VarBindingSource>("TwistVar", null);
         }
 
         set
@@ -1310,7 +1310,7 @@ public class PolylineElementSource : NativeElementSource
     {
         get
         {
-            return this.GetProperty<String>("Coordinates", (String)null);
+            return this.GetProperty<String>("Coordinates", null);
         }
 
         set

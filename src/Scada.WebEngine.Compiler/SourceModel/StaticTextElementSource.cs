@@ -72,7 +72,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool Wordbreak
         {
             get { return GetProperty<bool>("Wordbreak", false); }
-            set { SetPropertyValue<bool>("Wordbreak", (bool)value); }
+            set { SetPropertyValue<bool>("Wordbreak", value); }
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string LinkedFont
         {
             get { return GetProperty<string>("LinkedFont"); }
-            set { SetPropertyValue<string>("LinkedFont", (string)value); }
+            set { SetPropertyValue<string>("LinkedFont", value); }
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int HorizontalAlign
         {
             get { return GetProperty<int>("HorizontalAlign", 0); }
-            set { SetPropertyValue<int>("HorizontalAlign", (int)value); }
+            set { SetPropertyValue<int>("HorizontalAlign", value); }
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int VerticalAlign
         {
             get { return GetProperty<int>("VerticalAlign", 0); }
-            set { SetPropertyValue<int>("VerticalAlign", (int)value); }
+            set { SetPropertyValue<int>("VerticalAlign", value); }
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string TextColor
         {
             get { return GetProperty<string>("TextColor"); }
-            set { SetPropertyValue<string>("TextColor", (string)value); }
+            set { SetPropertyValue<string>("TextColor", value); }
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource LnClVariable
         {
             get { return GetProperty<VarBindingSource>("LnClVariable"); }
-            set { SetPropertyValue<VarBindingSource>("LnClVariable", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("LnClVariable", value); }
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool? UseBlinkColor
         {
             get { return GetProperty<System.Nullable<bool>>("UseBlinkColor"); }
-            set { SetPropertyValue<System.Nullable<bool>>("UseBlinkColor", (System.Nullable<bool>)value); }
+            set { SetPropertyValue<System.Nullable<bool>>("UseBlinkColor", value); }
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource BlinkVar
         {
             get { return GetProperty<VarBindingSource>("BlinkVar"); }
-            set { SetPropertyValue<VarBindingSource>("BlinkVar", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("BlinkVar", value); }
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int VisibilityType
         {
             get { return GetProperty<int>("VisibilityType", 0); }
-            set { SetPropertyValue<int>("VisibilityType", (int)value); }
+            set { SetPropertyValue<int>("VisibilityType", value); }
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool VisibilityFromLimit
         {
             get { return GetProperty<bool>("VisibilityFromLimit", false); }
-            set { SetPropertyValue<bool>("VisibilityFromLimit", (bool)value); }
+            set { SetPropertyValue<bool>("VisibilityFromLimit", value); }
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double VisibilityFrom
         {
             get { return GetProperty<double>("VisibilityFrom", 0); }
-            set { SetPropertyValue<double>("VisibilityFrom", (double)value); }
+            set { SetPropertyValue<double>("VisibilityFrom", value); }
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double VisibilityTo
         {
             get { return GetProperty<double>("VisibilityTo", 0); }
-            set { SetPropertyValue<double>("VisibilityTo", (double)value); }
+            set { SetPropertyValue<double>("VisibilityTo", value); }
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string InterlockingName
         {
             get { return GetProperty<string>("InterlockingName"); }
-            set { SetPropertyValue<string>("InterlockingName", (string)value); }
+            set { SetPropertyValue<string>("InterlockingName", value); }
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public bool VisibleWhenInterlocked
         {
             get { return GetProperty<bool>("VisibleWhenInterlocked", false); }
-            set { SetPropertyValue<bool>("VisibleWhenInterlocked", (bool)value); }
+            set { SetPropertyValue<bool>("VisibleWhenInterlocked", value); }
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource VisVariable
         {
             get { return GetProperty<VarBindingSource>("VisVariable"); }
-            set { SetPropertyValue<VarBindingSource>("VisVariable", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("VisVariable", value); }
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double XVarMin
         {
             get { return GetProperty<double>("XVarMin", 0); }
-            set { SetPropertyValue<double>("XVarMin", (double)value); }
+            set { SetPropertyValue<double>("XVarMin", value); }
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double XVarMax
         {
             get { return GetProperty<double>("XVarMax", 0); }
-            set { SetPropertyValue<double>("XVarMax", (double)value); }
+            set { SetPropertyValue<double>("XVarMax", value); }
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int XViewMin
         {
             get { return GetProperty<int>("XViewMin", 0); }
-            set { SetPropertyValue<int>("XViewMin", (int)value); }
+            set { SetPropertyValue<int>("XViewMin", value); }
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int XViewMax
         {
             get { return GetProperty<int>("XViewMax", 0); }
-            set { SetPropertyValue<int>("XViewMax", (int)value); }
+            set { SetPropertyValue<int>("XViewMax", value); }
         }
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double YVarMin
         {
             get { return GetProperty<double>("YVarMin", 0); }
-            set { SetPropertyValue<double>("YVarMin", (double)value); }
+            set { SetPropertyValue<double>("YVarMin", value); }
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double YVarMax
         {
             get { return GetProperty<double>("YVarMax", 0); }
-            set { SetPropertyValue<double>("YVarMax", (double)value); }
+            set { SetPropertyValue<double>("YVarMax", value); }
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int YViewMin
         {
             get { return GetProperty<int>("YViewMin", 0); }
-            set { SetPropertyValue<int>("YViewMin", (int)value); }
+            set { SetPropertyValue<int>("YViewMin", value); }
         }
 
         /// <summary>
@@ -298,7 +298,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int YViewMax
         {
             get { return GetProperty<int>("YViewMax", 0); }
-            set { SetPropertyValue<int>("YViewMax", (int)value); }
+            set { SetPropertyValue<int>("YViewMax", value); }
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource XVar
         {
             get { return GetProperty<VarBindingSource>("XVar"); }
-            set { SetPropertyValue<VarBindingSource>("XVar", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("XVar", value); }
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource YVar
         {
             get { return GetProperty<VarBindingSource>("YVar"); }
-            set { SetPropertyValue<VarBindingSource>("YVar", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("YVar", value); }
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double TwistVarMin
         {
             get { return GetProperty<double>("TwistVarMin", 0); }
-            set { SetPropertyValue<double>("TwistVarMin", (double)value); }
+            set { SetPropertyValue<double>("TwistVarMin", value); }
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double TwistVarMax
         {
             get { return GetProperty<double>("TwistVarMax", 0); }
-            set { SetPropertyValue<double>("TwistVarMax", (double)value); }
+            set { SetPropertyValue<double>("TwistVarMax", value); }
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int TwistViewMin
         {
             get { return GetProperty<int>("TwistViewMin", 0); }
-            set { SetPropertyValue<int>("TwistViewMin", (int)value); }
+            set { SetPropertyValue<int>("TwistViewMin", value); }
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int TwistViewMax
         {
             get { return GetProperty<int>("TwistViewMax", 0); }
-            set { SetPropertyValue<int>("TwistViewMax", (int)value); }
+            set { SetPropertyValue<int>("TwistViewMax", value); }
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource TwistVar
         {
             get { return GetProperty<VarBindingSource>("TwistVar"); }
-            set { SetPropertyValue<VarBindingSource>("TwistVar", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("TwistVar", value); }
         }
 
         /// <summary>
@@ -378,7 +378,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double XZoomVarMin
         {
             get { return GetProperty<double>("XZoomVarMin", 0); }
-            set { SetPropertyValue<double>("XZoomVarMin", (double)value); }
+            set { SetPropertyValue<double>("XZoomVarMin", value); }
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double XZoomVarMax
         {
             get { return GetProperty<double>("XZoomVarMax", 0); }
-            set { SetPropertyValue<double>("XZoomVarMax", (double)value); }
+            set { SetPropertyValue<double>("XZoomVarMax", value); }
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int XZoomViewMin
         {
             get { return GetProperty<int>("XZoomViewMin", 0); }
-            set { SetPropertyValue<int>("XZoomViewMin", (int)value); }
+            set { SetPropertyValue<int>("XZoomViewMin", value); }
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int XZoomViewMax
         {
             get { return GetProperty<int>("XZoomViewMax", 0); }
-            set { SetPropertyValue<int>("XZoomViewMax", (int)value); }
+            set { SetPropertyValue<int>("XZoomViewMax", value); }
         }
 
         /// <summary>
@@ -418,7 +418,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double YZoomVarMin
         {
             get { return GetProperty<double>("YZoomVarMin", 0); }
-            set { SetPropertyValue<double>("YZoomVarMin", (double)value); }
+            set { SetPropertyValue<double>("YZoomVarMin", value); }
         }
 
         /// <summary>
@@ -428,7 +428,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public double YZoomVarMax
         {
             get { return GetProperty<double>("YZoomVarMax", 0); }
-            set { SetPropertyValue<double>("YZoomVarMax", (double)value); }
+            set { SetPropertyValue<double>("YZoomVarMax", value); }
         }
 
         /// <summary>
@@ -438,7 +438,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int YZoomViewMin
         {
             get { return GetProperty<int>("YZoomViewMin", 0); }
-            set { SetPropertyValue<int>("YZoomViewMin", (int)value); }
+            set { SetPropertyValue<int>("YZoomViewMin", value); }
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int YZoomViewMax
         {
             get { return GetProperty<int>("YZoomViewMax", 0); }
-            set { SetPropertyValue<int>("YZoomViewMax", (int)value); }
+            set { SetPropertyValue<int>("YZoomViewMax", value); }
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource XVarZoom
         {
             get { return GetProperty<VarBindingSource>("XVarZoom"); }
-            set { SetPropertyValue<VarBindingSource>("XVarZoom", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("XVarZoom", value); }
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource YVarZoom
         {
             get { return GetProperty<VarBindingSource>("YVarZoom"); }
-            set { SetPropertyValue<VarBindingSource>("YVarZoom", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("YVarZoom", value); }
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string Text
         {
             get { return GetProperty<string>("Text"); }
-            set { SetPropertyValue<string>("Text", (string)value); }
+            set { SetPropertyValue<string>("Text", value); }
         }
 
         /// <summary>
@@ -488,7 +488,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public VarBindingSource BkClVariable
         {
             get { return GetProperty<VarBindingSource>("BkClVariable"); }
-            set { SetPropertyValue<VarBindingSource>("BkClVariable", (VarBindingSource)value); }
+            set { SetPropertyValue<VarBindingSource>("BkClVariable", value); }
         }
 
         /// <summary>
@@ -498,7 +498,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public string BackColor
         {
             get { return GetProperty<string>("BackColor"); }
-            set { SetPropertyValue<string>("BackColor", (string)value); }
+            set { SetPropertyValue<string>("BackColor", value); }
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
         public int AlphaBackColor
         {
             get { return GetProperty<int>("AlphaBackColor", 0); }
-            set { SetPropertyValue<int>("AlphaBackColor", (int)value); }
+            set { SetPropertyValue<int>("AlphaBackColor", value); }
         }
     }
 }
