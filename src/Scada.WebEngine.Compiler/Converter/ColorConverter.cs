@@ -32,35 +32,35 @@ namespace Scada.WebEngine.Compiler.Converter
         private static void SetColor(ISource sourceObject, Tuple<string, string, bool> propertyName,
             ColorRefTemplate colorRef)
         {
-            string property = sourceObject.GetProperty<string>(propertyName.Item1);
-            int? palleteColor = TryParseColorPaletteString(property);
-            if (palleteColor.HasValue)
+            string colorValue = sourceObject.GetProperty<string>(propertyName.Item1);
+            int? paletteColor = TryParseColorPaletteString(colorValue);
+            if (paletteColor.HasValue)
             {
-                colorRef.PaletteIndex = palleteColor.Value;
+                colorRef.PaletteIndex = paletteColor.Value;
             }
             else if ((propertyName.Item1 == SourcePropertyNames.BackColor2 ||
                       propertyName.Item1 == SourcePropertyNames.BorderColor) &&
-                     property.Length == 7 &&
-                     property.StartsWith("8"))
+                     colorValue.Length == 7 &&
+                     colorValue.StartsWith("8"))
             {
                 // Something like "8777611". This means same as back color 1. Therefor looks first for "BackColor".
-                string property2 = sourceObject.GetProperty<string>(SourcePropertyNames.BackColor);
-                int? palleteColor2 = TryParseColorPaletteString(property2);
+                string backColorValue = sourceObject.GetProperty<string>(SourcePropertyNames.BackColor);
+                int? backPaletteColor = TryParseColorPaletteString(backColorValue);
                 colorRef.AutomaticColor = propertyName.Item1 == SourcePropertyNames.BackColor2
                     ? AutomaticColorTypes.SameAsBackColor
                     : AutomaticColorTypes.SameAsLineColor;
-                if (palleteColor2.HasValue)
+                if (backPaletteColor.HasValue)
                 {
-                    colorRef.PaletteIndex = palleteColor2;
+                    colorRef.PaletteIndex = backPaletteColor;
                 }
                 else
                 {
-                    colorRef.Color = $"#{property2}";
+                    colorRef.Color = $"#{backColorValue}";
                 }
             }
             else
             {
-                colorRef.Color = $"#{property}";
+                colorRef.Color = $"#{colorValue}";
             }
         }
 
@@ -86,12 +86,12 @@ namespace Scada.WebEngine.Compiler.Converter
 
         private static int? TryParseColorPaletteString(string value)
         {
-            int palleteColor;
+            int paletteColor;
             if (value != null && value.Length == 8 && value[0] == '8' && int.TryParse(value.Substring(1),
                 NumberStyles.HexNumber,
-                CultureInfo.CurrentCulture, out palleteColor))
+                CultureInfo.CurrentCulture, out paletteColor))
             {
-                return palleteColor;
+                return paletteColor;
             }
             return null;
         }

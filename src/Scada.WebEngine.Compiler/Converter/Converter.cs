@@ -51,12 +51,12 @@ namespace Scada.WebEngine.Compiler.Converter
                 return;
             }
 
-            var rangeString = elementsElement.GetProperty<string>(SourcePropertyNames.Coordinates);
-            if(string.IsNullOrEmpty(rangeString))
+            var coordinatesString = elementsElement.GetProperty<string>(SourcePropertyNames.Coordinates);
+            if(string.IsNullOrEmpty(coordinatesString))
             {
                 return;
             }
-            var coordinateStrings = rangeString.Split(';');
+            var coordinateStrings = coordinatesString.Split(';');
             var newCoordinatesString = "";
 
             foreach (var c in coordinateStrings.Where(c => !string.IsNullOrEmpty(c)))

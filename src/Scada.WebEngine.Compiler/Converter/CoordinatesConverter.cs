@@ -19,13 +19,13 @@ namespace Scada.WebEngine.Compiler.Converter
         public override void Convert(Stack<ISource> parentObjectStack, IElementSource sourceObject,
             IElementTemplate compiledObject)
         {
-            string rangeString;
-            if (!sourceObject.TryGetPropertyWithType(SourcePropertyNames.Coordinates, out rangeString))
+            string coordinatesString;
+            if (!sourceObject.TryGetPropertyWithType(SourcePropertyNames.Coordinates, out coordinatesString))
             {
                 return;
             }
 
-            var coordinateStrings = rangeString.Split(';');
+            var coordinateStrings = coordinatesString.Split(';');
             var minAndMax = new Rect(double.MaxValue, double.MaxValue, double.MinValue, double.MinValue);
 
             foreach (var c in coordinateStrings.Where(c => !string.IsNullOrEmpty(c)))

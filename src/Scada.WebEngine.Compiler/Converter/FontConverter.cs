@@ -29,7 +29,7 @@ namespace Scada.WebEngine.Compiler.Converter
             _projectCompilerInfo = projectCompilerInfo;
         }
 
-        private string[] GetFontPropertyName(ISource source)
+        private string[] GetFontPropertyNames(ISource source)
         {
             var retValue = new List<string>();
 
@@ -48,7 +48,7 @@ namespace Scada.WebEngine.Compiler.Converter
             ArgumentValidation.Validate(nameof(sourceObject), sourceObject);
             ArgumentValidation.Validate(nameof(compiledObject), compiledObject);
 
-            var fonts = GetFontPropertyName(sourceObject);
+            var fonts = GetFontPropertyNames(sourceObject);
             if (fonts == null)
                 return;
 
@@ -62,43 +62,42 @@ namespace Scada.WebEngine.Compiler.Converter
 
         private void ConvertFontProperty(string fontSourceProperty, string fontTemplateProperty, Stack<ISource> parentStack, ISource sourceObject, ITemplate compiledObject)
         {
-            var source = sourceObject.GetProperty<string>(fontSourceProperty);
-            var compiled = compiledObject;
+            var fontValue = sourceObject.GetProperty<string>(fontSourceProperty);
 
-            if (string.IsNullOrEmpty(source))
+            if (string.IsNullOrEmpty(fontValue))
             {
-                compiled.SetPropertyValue(fontTemplateProperty, new FontRefTemplate{Number=0});
+                compiledObject.SetPropertyValue(fontTemplateProperty, new FontRefTemplate{Number=0});
                 return;
             }
 
-            var fontNumber = GetFontNumber(source);
+            var fontNumber = GetFontNumber(fontValue);
 
             if (fontNumber.HasValue)
             {
                 if (!_projectCompilerInfo.ContainsFontNumber(fontNumber.Value))
                 {
-                    compiled.SetPropertyValue(fontTemplateProperty, new FontRefTemplate { Number = 0 });
+                    compiledObject.SetPropertyValue(fontTemplateProperty, new FontRefTemplate { Number = 0 });
                     return;
                 }
-                compiled.SetPropertyValue(fontTemplateProperty, new FontRefTemplate{Number = fontNumber.Value});
+                compiledObject.SetPropertyValue(fontTemplateProperty, new FontRefTemplate{Number = fontNumber.Value});
                 return;
             }
 
-            var fontName = GetFontName(source);
+            var fontName = GetFontName(fontValue);
 
             if (!string.IsNullOrEmpty(fontName))
             {
                 int fontListNumber;
                 if (!_projectCompilerInfo.ContainsFontName(fontName, out fontListNumber))
                 {
-                    compiled.SetPropertyValue(fontTemplateProperty, new FontRefTemplate { Number = 0 });
+                    compiledObject.SetPropertyValue(fontTemplateProperty, new FontRefTemplate { Number = 0 });
                     return;
                 }
-                compiled.SetPropertyValue(fontTemplateProperty, new FontRefTemplate {Number = fontListNumber});
+                compiledObject.SetPropertyValue(fontTemplateProperty, new FontRefTemplate {Number = fontListNumber});
                 return;
             }
 
-            var lf = DeserializeFontString(source);
+            var lf = DeserializeFontString(fontValue);
             if (!IsFontInstalled(lf.lfFaceName))
             {
                 MessageSink.PostMessage(MessageCodes.FontConverterFontNotInstalled, Scada.WebEngine.Data.Common.GetObjectPath(parentStack, sourceObject), lf.lfFaceName);
@@ -109,7 +108,7 @@ namespace Scada.WebEngine.Compiler.Converter
 
             if (fontTemplate == null) return;
 
-            compiled.SetPropertyValue(fontTemplateProperty, fontTemplate);
+            compiledObject.SetPropertyValue(fontTemplateProperty, fontTemplate);
         }
 
         private static int? GetFontNumber(string fontValue)
@@ -119,8 +118,7 @@ namespace Scada.WebEngine.Compiler.Converter
                 var fontValues = fontValue.Split(' ');
                 if (fontValues[0] == "0")
                 {
-                    var fontNumber = System.Convert.ToInt32(fontValues[1]);
-                    return fontNumber;
+                    return System.Convert.ToInt32(fontValues[1]);
                 }
             }
 
@@ -131,15 +129,15 @@ namespace Scada.WebEngine.Compiler.Converter
         {
             if (fontValue != null)
             {
-                var cr = fontValue.IndexOf(' ');
-                if (cr == -1)
+                var spaceIndex = fontValue.IndexOf(' ');
+                if (spaceIndex == -1)
                 {
                     return fontValue;
                 }
                 else
                 {
                     int fontIndex;
-                    if (!int.TryParse(fontValue.Substring(0, cr), out fontIndex))
+                    if (!int.TryParse(fontValue.Substring(0, spaceIndex), out fontIndex))
                         return fontValue;
                 }
             }
@@ -151,7 +149,7 @@ namespace Scada.WebEngine.Compiler.Converter
         {
             ArgumentValidation.Validate(nameof(lf), lf);
 
-            using (var f = new Font(lf.lfFaceName, Math.Abs(lf.lfHeight), (lf.lfWeight > FontWeight.FW_NORMAL ? FontStyle.Bold : FontStyle.Regular) | (lf.lfItalic ? FontStyle.Italic : 0) | (lf.lfUnderline ? FontStyle.Underline : 0) | (lf.lfStrikeOut ? FontStyle.Strikeout : 0), GraphicsUnit.Pixel))
+            using (var f = new Font(lf.lfFaceName, Math.Abs(lf.lfHeight), (lf.lfWeight > FontWeight.FW_NORMAL ? FontStyle.Bold : FontStyle.Regular) | (lf.lfItalic ? FontStyle.Italic : FontStyle.Regular) | (lf.lfUnderline ? FontStyle.Underline : FontStyle.Regular) | (lf.lfStrikeOut ? FontStyle.Strikeout : FontStyle.Regular), GraphicsUnit.Pixel))
             {
                 var fontFamily = new FontFamily(lf.lfFaceName);
                 var cellDescent = fontFamily.GetCellDescent(f.Style);
@@ -218,7 +216,7 @@ namespace Scada.WebEngine.Compiler.Converter
         {
             var systemFonts = new InstalledFontCollection();
 
-            return systemFonts.Families.Any(fontFamiliy => string.Compare(fontFamiliy.Name, fontName, StringComparison.OrdinalIgnoreCase) == 0);
+            return systemFonts.Families.Any(fontFamily => string.Compare(fontFamily.Name, fontName, StringComparison.OrdinalIgnoreCase) == 0);
         }
     }
 }

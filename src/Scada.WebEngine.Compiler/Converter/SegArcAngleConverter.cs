@@ -42,10 +42,10 @@ namespace Scada.WebEngine.Compiler.Converter
                 return false;
             }
             double elementRatio = elementRect.Width() / elementRect.Height();
-            double angleTemp1 = Math.Atan2(pointEnd.Y - elementRect.Cy(), pointEnd.X - elementRect.Cx());
-            startAngle = Math.Atan2(Math.Sin(angleTemp1) * elementRatio, Math.Cos(angleTemp1));
-            double angleTemp2 = Math.Atan2(pointStart.Y - elementRect.Cy(), pointStart.X - elementRect.Cx());
-            endAngle = Math.Atan2(Math.Sin(angleTemp2) * elementRatio, Math.Cos(angleTemp2));
+            double endPointAngle = Math.Atan2(pointEnd.Y - elementRect.Cy(), pointEnd.X - elementRect.Cx());
+            startAngle = Math.Atan2(Math.Sin(endPointAngle) * elementRatio, Math.Cos(endPointAngle));
+            double startPointAngle = Math.Atan2(pointStart.Y - elementRect.Cy(), pointStart.X - elementRect.Cx());
+            endAngle = Math.Atan2(Math.Sin(startPointAngle) * elementRatio, Math.Cos(startPointAngle));
             return true;
         }
 

@@ -11,7 +11,7 @@ namespace Scada.WebEngine.Compiler.Messages
     {
         private long _warningCount;
         private long _errorCount;
-        private long _fatalErrorcount;
+        private long _fatalErrorCount;
 
         /// <summary>
         /// Indicates whether the sink has warnings or not.
@@ -34,7 +34,7 @@ namespace Scada.WebEngine.Compiler.Messages
         /// </summary>
         public bool HasFatalErrors
         {
-            get { return _fatalErrorcount > 0; }
+            get { return _fatalErrorCount > 0; }
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace Scada.WebEngine.Compiler.Messages
                 case MessageLevel.Info: prefix = CompilerResources.INFO; break;
                 case MessageLevel.Warning: prefix = CompilerResources.WARN; _warningCount++; break;
                 case MessageLevel.Error: prefix = CompilerResources.ERR; _errorCount++; break;
-                default: prefix = CompilerResources.FAT; _fatalErrorcount++; break;
+                default: prefix = CompilerResources.FAT; _fatalErrorCount++; break;
             }
 
             try
@@ -70,7 +70,7 @@ namespace Scada.WebEngine.Compiler.Messages
         /// </summary>
         public void PostSummary()
         {
-            string summary = string.Format(CompilerResources.MessageSink_Summary, _fatalErrorcount, _errorCount, _warningCount);
+            string summary = string.Format(CompilerResources.MessageSink_Summary, _fatalErrorCount, _errorCount, _warningCount);
             WriteMessage(MessageLevel.Info, summary);
         }
 
