@@ -82,7 +82,7 @@ namespace Scada.WebEngine.Compiler
 
 				if (_globalColorPaletteData.ContainsKey(colorPaletteSource.PaletteName))
 				{
-					MergeWithGlobaldata(_globalColorPaletteData[colorPaletteSource.PaletteName],
+					MergeWithGlobalData(_globalColorPaletteData[colorPaletteSource.PaletteName],
 						colorPaletteTemplate, ref colorCount);
 
 					// сохранение именни палитры которая уже была скомпилирована
@@ -94,11 +94,11 @@ namespace Scada.WebEngine.Compiler
 			}
 
 			// проверка _globalColorPaletteData на наличие цветовых палитр ещё не скомпилированных
-			foreach (KeyValuePair<string, ColorPaletteTemplate> tuple in _globalColorPaletteData)
+			foreach (KeyValuePair<string, ColorPaletteTemplate> globalPalette in _globalColorPaletteData)
 			{
-				if (!mergedPaletteNames.Contains(tuple.Key))
+				if (!mergedPaletteNames.Contains(globalPalette.Key))
 				{
-					var clonedPalette = tuple.Value.Clone<ColorPaletteTemplate>(false);
+					var clonedPalette = globalPalette.Value.Clone<ColorPaletteTemplate>(false);
 					FillMissingColors(clonedPalette, colorCount);
 
 					apartmentTemplate.AddPropertyListValue("Palettes",
@@ -140,7 +140,7 @@ namespace Scada.WebEngine.Compiler
 			File.Delete(globalProjectPalettesFilePath);
 		}
 
-		private void MergeWithGlobaldata(ColorPaletteTemplate globalColorPalette,
+		private void MergeWithGlobalData(ColorPaletteTemplate globalColorPalette,
 			ColorPaletteTemplate projectColorPalette,
 			ref int colorCount)
 		{

@@ -79,11 +79,11 @@ namespace Scada.WebEngine.Compiler
                 ApartmentTemplate apartment = new ApartmentTemplate();
                 foreach (ScreenSource sourceScreen in subjectSource.GetItems<ScreenSource>("Pictures"))
                 {
-                    ITemplate screenTemp = sourceVisitor.Visit(sourceScreen, null, null);
-                    if (screenTemp != null)
+                    ITemplate compiledScreen = sourceVisitor.Visit(sourceScreen, null, null);
+                    if (compiledScreen != null)
                     {
-                        ScreenTemplate templateScreen = (ScreenTemplate)screenTemp;
-                        apartment.AddPropertyListValue("Pictures", screenTemp);
+                        ScreenTemplate templateScreen = (ScreenTemplate)compiledScreen;
+                        apartment.AddPropertyListValue("Pictures", compiledScreen);
 
                         projectCompilerInfo.AddScreen(sourceScreen.ShortName, templateScreen.ScreenId, templateScreen.Type);
                     }

@@ -231,7 +231,7 @@ namespace Scada.WebEngine.Compiler
                 throw new CompilerException(MessageCodes.MissingAssociatedScreenForElement.GetFormatedMessage(
                     Common.GetObjectPath(parentObjectStack, element)));
             }
-            DisableUnSupportedMdiFunctions(element.ExecScreenFunctionId, targetScreenSource, ref buttonElementTemplate);
+            DisableUnsupportedMdiFunctions(element.ExecScreenFunctionId, targetScreenSource, ref buttonElementTemplate);
             return base.VisitButtonElementSource(parentObjectStack, propertyName, element, buttonElementTemplate);
         }
 
@@ -241,15 +241,15 @@ namespace Scada.WebEngine.Compiler
         /// <param name="mdiFuncType"></param>
         /// <param name="screen"></param>
         /// <param name="elementTemplate"></param>
-        private static void DisableUnSupportedMdiFunctions(MdiFunctionTypes mdiFuncType, ScreenSource screen, ref ButtonElementTemplate elementTemplate)
+        private static void DisableUnsupportedMdiFunctions(MdiFunctionTypes mdiFuncType, ScreenSource screen, ref ButtonElementTemplate elementTemplate)
         {
             if (mdiFuncType == MdiFunctionTypes.Default)
             {
                 return;
             }
-            ScreenTypes screenTypes = screen.Type;
+            ScreenTypes screenType = screen.Type;
             Tuple<Dictionary<MdiControlIds, Dictionary<ControlTypes, Tuple<Type, ElementTypes>>>, HashSet<MdiFunctionTypes>> supportedCtrlAndFunc;
-            if (!CompilerCommon.SupportedScreenMdiCtrlsAndFunc.TryGetValue(screenTypes, out supportedCtrlAndFunc))
+            if (!CompilerCommon.SupportedScreenMdiCtrlsAndFunc.TryGetValue(screenType, out supportedCtrlAndFunc))
             {
                 return;
             }
@@ -442,7 +442,7 @@ namespace Scada.WebEngine.Compiler
         public override ITemplate VisitControlElementSource(Stack<ISource> parentObjectStack, string propertyName, ControlElementSource element, ITemplate parameter)
         {
             ElementTemplate elementTemplate = null;
-            int styleFlat = (element.StyleH << 16) + element.StyleL;
+            int windowStyle = (element.StyleH << 16) + element.StyleL;
             ScreenSource targetScreenSource = Common.GetSpecificTypeEntry<ScreenSource>(parentObjectStack);
             if (targetScreenSource == null)
             {
@@ -458,7 +458,7 @@ namespace Scada.WebEngine.Compiler
                 {
                     case ControlTypes.Edit:
                     case ControlTypes.EditWithKeyboard:
-                        if ((styleFlat & EditStyles.ES_PASSWORD) == EditStyles.ES_PASSWORD)
+                        if ((windowStyle & EditStyles.ES_PASSWORD) == EditStyles.ES_PASSWORD)
                         {
                             elementTemplate = new PasswordBoxElementTemplate();
                             elementTemplate.ElementTypeId = ElementTypes.PasswordBox;
@@ -482,7 +482,7 @@ namespace Scada.WebEngine.Compiler
                 this.ProjectCompilerInfo.AddScreenInfo(targetScreenSource.ShortName, new ScreenInfos(true));
             }
             elementTemplate.InsertPrimitivePropertiesFrom(element);
-            if ((styleFlat & WindowStyles.WS_BORDER) == WindowStyles.WS_BORDER)
+            if ((windowStyle & WindowStyles.WS_BORDER) == WindowStyles.WS_BORDER)
             {
                 elementTemplate.SetPropertyValue("ShowBorder", true);
             }
@@ -564,12 +564,12 @@ namespace Scada.WebEngine.Compiler
         {
             if (parameter != null)
             {
-                var dynamicTextTemplate = ArgumentValidation.ValidateAndCastToObject<IElementTemplate>("parameter", parameter);
+                var elementTemplate = ArgumentValidation.ValidateAndCastToObject<IElementTemplate>("parameter", parameter);
                 if (!string.IsNullOrEmpty(functionRefSource.ProjectFunction))
                 {
                     DynEleFktTemplate dynEleFktTemplate = new DynEleFktTemplate();
                     dynEleFktTemplate.InsertPrimitivePropertiesFrom(functionRefSource);
-                    (dynamicTextTemplate).SetPropertyValue(propertyName, dynEleFktTemplate);
+                    elementTemplate.SetPropertyValue(propertyName, dynEleFktTemplate);
                     this.ToEmptyConverter.Convert(parentObjectStack, functionRefSource, dynEleFktTemplate);
                     return base.VisitDynEleFktSource(parentObjectStack, propertyName, functionRefSource, dynEleFktTemplate);
                 }

@@ -21,7 +21,7 @@ namespace Scada.WebEngine.Compiler
 
             _defaultFontListItemTemplate = new FontListItemTemplate();
             _defaultFontListItemTemplate.Number = 0;
-            var winFont = FontConverter.DeserializeFontString("-13 0 0 0 0 0 0 0 0 3 2 5 34 Arial");
+            var winFont = FontConverter.DeserializeFontString(CompilerCommon.DEFAULT_FONTLIST_0);
             _defaultFontListItemTemplate.Font = FontConverter.CreateFontInformation(winFont);
         }
 

@@ -58,17 +58,17 @@ namespace Scada.WebEngine.Compiler
                     (parents, o) =>
                     {
                         var parent = parents.FirstOrDefault();
-                        var obj = o as SwitchScreenSource;
-                        if (parent != null && obj != null && parent is SwitchScreenFunctionSource)
+                        var switchScreen = o as SwitchScreenSource;
+                        if (parent != null && switchScreen != null && parent is SwitchScreenFunctionSource)
                         {
-                            if (!string.IsNullOrEmpty(obj.ProjectName))
+                            if (!string.IsNullOrEmpty(switchScreen.ProjectName))
                             {
                                 messageSink.PostMessage(MessageCodes.SwitchScreenToOtherProjectNotSupported,
                                     parent.GetProperty<string>(nameof(FunctionSource.Name)));
                                 return false;
                             }
 
-                            return currentCompilerInfo.ContainsScreen(obj.Picture);
+                            return currentCompilerInfo.ContainsScreen(switchScreen.Picture);
                         }
 
                         return true;

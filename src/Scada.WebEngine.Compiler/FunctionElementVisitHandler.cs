@@ -77,18 +77,18 @@ namespace Scada.WebEngine.Compiler
                 specificScreenType == Scada.WebEngine.Data.TemplateModel.ScreenTypes.Specific)
             {
                 var screenInfo = sharedProjectCompiler.GetScreenInfo(element.ScreenSwitch.Picture);
-                var containsSpecificControle = screenInfo != null && screenInfo.ContainsSpecificControl;
+                var containsSpecificControl = screenInfo != null && screenInfo.ContainsSpecificControl;
 
-                if (!containsSpecificControle)
+                if (!containsSpecificControl)
                 {
-                    var openUrlinNewContext = new OpenUrlInNewContextFunctionTemplate();
-                    openUrlinNewContext.InsertPrimitivePropertiesFrom(element);
-                    openUrlinNewContext.TypeID = FunctionTemplateTypes.OpenUrlInNewContext;
-                    openUrlinNewContext.Url = element.ScreenFilter.URLBrowse;
-                    DoFunctionUpdate(parentObjectStack, element, openUrlinNewContext);
+                    var openUrlInNewContext = new OpenUrlInNewContextFunctionTemplate();
+                    openUrlInNewContext.InsertPrimitivePropertiesFrom(element);
+                    openUrlInNewContext.TypeID = FunctionTemplateTypes.OpenUrlInNewContext;
+                    openUrlInNewContext.Url = element.ScreenFilter.URLBrowse;
+                    DoFunctionUpdate(parentObjectStack, element, openUrlInNewContext);
 
                     return base.VisitSwitchScreenFunctionSource(parentObjectStack, propertyName, element,
-                        openUrlinNewContext);
+                        openUrlInNewContext);
                 }
             }
 
@@ -131,11 +131,11 @@ namespace Scada.WebEngine.Compiler
             if (openUrlInNewContextFunction != null)
                 return base.VisitSwitchScreenSource(parentObjectStack, propertyName, element, openUrlInNewContextFunction);
 
-            var propertyObjectValue = new SwitchScreenTemplate();
-            propertyObjectValue.InsertPrimitivePropertiesFrom(element);
-            propertyObject.SetPropertyValue("ScreenSwitch", propertyObjectValue);
+            var switchScreenTemplate = new SwitchScreenTemplate();
+            switchScreenTemplate.InsertPrimitivePropertiesFrom(element);
+            propertyObject.SetPropertyValue("ScreenSwitch", switchScreenTemplate);
 
-            return base.VisitSwitchScreenSource(parentObjectStack, propertyName, element, propertyObjectValue);
+            return base.VisitSwitchScreenSource(parentObjectStack, propertyName, element, switchScreenTemplate);
         }
 
         public override ITemplate VisitScreenFilterPartSource(
@@ -303,12 +303,12 @@ namespace Scada.WebEngine.Compiler
         public override ITemplate VisitSubstituteSource(
             Stack<ISource> parentObjectStack, string propertyName, SubstituteSource element, ITemplate parameter)
         {
-            var subStitutes = new SubstituteTemplate();
-            subStitutes.InsertPrimitivePropertiesFrom(element);
+            var substitute = new SubstituteTemplate();
+            substitute.InsertPrimitivePropertiesFrom(element);
 
-            parameter.AddPropertyListValue(propertyName, subStitutes);
+            parameter.AddPropertyListValue(propertyName, substitute);
 
-            return base.VisitSubstituteSource(parentObjectStack, propertyName, element, subStitutes);
+            return base.VisitSubstituteSource(parentObjectStack, propertyName, element, substitute);
         }
 
         public override ITemplate VisitSetValueFunctionSource(

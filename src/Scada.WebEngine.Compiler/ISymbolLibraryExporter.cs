@@ -15,6 +15,6 @@ namespace Scada.WebEngine.Compiler
         /// <summary>
         /// Gets symbol or graphics from library .xml file.
         /// </summary>
-        SymbolSource GetSymbol(string projectName, string symbolname, string className);
+        SymbolSource GetSymbol(string projectName, string symbolName, string className);
     }
 }

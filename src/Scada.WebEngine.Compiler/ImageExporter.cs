@@ -79,9 +79,9 @@ namespace Scada.WebEngine.Compiler
             }
 
             string sourceDirectory = _application.GetProjectByName(projectName).BmpModulePath;
-            var tuple = new Tuple<string, string>(projectName, imageFileName.Trim().ToLower());
+            var fileKey = new Tuple<string, string>(projectName, imageFileName.Trim().ToLower());
 
-            if (!_fileDictionary.ContainsKey(tuple))
+            if (!_fileDictionary.ContainsKey(fileKey))
             {
                 string targetFilePath;
                 string localPath;
@@ -94,12 +94,12 @@ namespace Scada.WebEngine.Compiler
                 }
 
                 string mimeType = CreateNotAnimatedGif(projectName, metaTuple, targetFilePath);
-                _fileDictionary.Add(tuple, new Tuple<string, string>(localPath, targetFilePath));
+                _fileDictionary.Add(fileKey, new Tuple<string, string>(localPath, targetFilePath));
 
                 _sourceModelContext.AddImageFile(localPath, mimeType);
             }
 
-            return _fileDictionary[tuple].Item1;
+            return _fileDictionary[fileKey].Item1;
         }
 
         #endregion IImageExporter Members
@@ -118,10 +118,10 @@ namespace Scada.WebEngine.Compiler
                     File.Copy(targetFilePath, tempFilePath, true);
                     using (Image img = Image.FromFile(tempFilePath))
                     {
-                        var frameDimensionsList = new FrameDimension(img.FrameDimensionsList[0]);
-                        if (img.GetFrameCount(frameDimensionsList) > 1)
+                        var frameDimension = new FrameDimension(img.FrameDimensionsList[0]);
+                        if (img.GetFrameCount(frameDimension) > 1)
                         {
-                            img.SelectActiveFrame(frameDimensionsList, 0); 
+                            img.SelectActiveFrame(frameDimension, 0); 
                             using (var newImg = (Image)img.Clone())
                             {
                                 newImg.Save(targetFilePath, ImageFormat.Png);

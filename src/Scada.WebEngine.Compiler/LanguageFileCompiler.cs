@@ -14,13 +14,13 @@ namespace Scada.WebEngine.Compiler
     internal class LanguageFileCompiler : CompilerBase
     {
         private readonly IMessageSink _messageSink;
-        private readonly Dictionary<string, Dictionary<string, string>> _translationsOfGlobalproject;
+        private readonly Dictionary<string, Dictionary<string, string>> _translationsOfGlobalProject;
 
         public LanguageFileCompiler(IMessageSink messageSink, ISharedCompilerInfo sharedCompilerInfo)
             : base(sharedCompilerInfo)
         {
             _messageSink = messageSink;
-            _translationsOfGlobalproject = new Dictionary<string, Dictionary<string, string>>();
+            _translationsOfGlobalProject = new Dictionary<string, Dictionary<string, string>>();
         }
 
         internal void Run()
@@ -50,7 +50,7 @@ namespace Scada.WebEngine.Compiler
             {
                 string sourceFilename = lf.FileName.ToUpper();
                 string targetFilename = Path.Combine(path, lf.FileName);
-                _translationsOfGlobalproject[sourceFilename] = ImportDataFromFile(targetFilename);
+                _translationsOfGlobalProject[sourceFilename] = ImportDataFromFile(targetFilename);
             }
         }
 
@@ -65,16 +65,16 @@ namespace Scada.WebEngine.Compiler
             {
                 string sourceFilename = langFile.FileName.ToUpper();
                 string targetFilename = Path.Combine(path, langFile.FileName);
-                if (_translationsOfGlobalproject.ContainsKey(sourceFilename))
+                if (_translationsOfGlobalProject.ContainsKey(sourceFilename))
                 {
                     Dictionary<string, string> dataOfTargetFile = ImportDataFromFile(targetFilename);
-                    MergeData(_translationsOfGlobalproject[sourceFilename], dataOfTargetFile);
+                    MergeData(_translationsOfGlobalProject[sourceFilename], dataOfTargetFile);
                     OverwriteFileWithData(dataOfTargetFile, targetFilename);
                 }
             }
             //Write missing language-files
             foreach (KeyValuePair<string, Dictionary<string, string>> translationOfGlobalProject in
-                _translationsOfGlobalproject.Where(x => projectCompilerInfo.LanguageFiles.All(l => l.FileName.ToUpper() != x.Key)))
+                _translationsOfGlobalProject.Where(x => projectCompilerInfo.LanguageFiles.All(l => l.FileName.ToUpper() != x.Key)))
             {
                 string targetFilename = Path.Combine(path, translationOfGlobalProject.Key);
                 OverwriteFileWithData(translationOfGlobalProject.Value, targetFilename);
@@ -88,10 +88,10 @@ namespace Scada.WebEngine.Compiler
             }
         }
 
-        private static void OverwriteFileWithData(Dictionary<string, string> dataOfTargetfile, string targetFilename)
+        private static void OverwriteFileWithData(Dictionary<string, string> dataOfTargetFile, string targetFilename)
         {
             var sb = new StringBuilder();
-            foreach (KeyValuePair<string, string> entry in dataOfTargetfile)
+            foreach (KeyValuePair<string, string> entry in dataOfTargetFile)
                 sb.AppendFormat("{0}|{1}{2}", entry.Key, entry.Value, Environment.NewLine);
             File.WriteAllText(targetFilename, sb.ToString());
         }

@@ -62,8 +62,8 @@ namespace Scada.WebEngine.Compiler
                 SubjectSource subject = sourceSerializer.Deserialize(subjectPath);
 
                 //bundle-structur
-                var sTemplate = new SubjectTemplate();
-                var appartement = new ApartmentTemplate();
+                var subjectTemplate = new SubjectTemplate();
+                var apartment = new ApartmentTemplate();
 
                 //visit script items and bind them to the script-bundle
                 foreach (var scriptSource in subject.GetItems<ScriptSource>("Scripts"))
@@ -76,15 +76,15 @@ namespace Scada.WebEngine.Compiler
                     {
                         var script = (ScriptTemplate)scriptTemplate;
 
-                        appartement.AddPropertyListValue("Scripts", scriptTemplate);
+                        apartment.AddPropertyListValue("Scripts", scriptTemplate);
 
                         projectInfo.AddScript(script.Name);
                     }
                 }
-                sTemplate.AddPropertyListValue("Apartments", appartement);
+                subjectTemplate.AddPropertyListValue("Apartments", apartment);
 
                 //save script-template
-                templateSerializer.Serialize(subjectPath, sTemplate);
+                templateSerializer.Serialize(subjectPath, subjectTemplate);
             }
 
             //send end compile message

@@ -35,10 +35,10 @@ namespace Scada.WebEngine.Compiler
         public override ITemplate VisitScriptSource(Stack<ISource> parentObjectStack, string propertyName, ScriptSource element,
                                                   ITemplate parameter)
         {
-            var scrTemplateItem = new ScriptTemplate();
+            var scriptTemplate = new ScriptTemplate();
 
             //Insert primitive-properties
-            scrTemplateItem.InsertPrimitivePropertiesFrom(element);
+            scriptTemplate.InsertPrimitivePropertiesFrom(element);
 
             //check listed functions
             string[] functions = element.Functions.Split(';');
@@ -57,7 +57,7 @@ namespace Scada.WebEngine.Compiler
                 }
             }
 
-            return base.VisitScriptSource(parentObjectStack, propertyName, element, scrTemplateItem);
+            return base.VisitScriptSource(parentObjectStack, propertyName, element, scriptTemplate);
         }
     }
 }

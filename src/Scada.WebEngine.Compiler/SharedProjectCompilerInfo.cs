@@ -67,8 +67,8 @@ namespace Scada.WebEngine.Compiler
             _availableColorPalettes = new List<ColorPaletteMetadata>();
             _availableFontLists = new List<FontListMetadata>();
 
-            IniFileHandler localDatabaseFile = new IniFileHandler(Path.Combine(projectSystemPath, "local.ini"));
-            _selectedEditorFontList = localDatabaseFile.ReadValue("FontList", "EDITOR_FONTS");
+            IniFileHandler localIniFile = new IniFileHandler(Path.Combine(projectSystemPath, "local.ini"));
+            _selectedEditorFontList = localIniFile.ReadValue("FontList", "EDITOR_FONTS");
         }
 
         #endregion

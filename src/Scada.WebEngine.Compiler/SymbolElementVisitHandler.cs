@@ -54,10 +54,7 @@ namespace Scada.WebEngine.Compiler
 
             if (_substitution != null)
             {
-                string currentProjectVar = bindingTemplate.ProjectVar;
-                
-                currentProjectVar = _substitution.Substitute(currentProjectVar, _substituteSource, _substituteDestination);
-                bindingTemplate.ProjectVar = currentProjectVar;
+                bindingTemplate.ProjectVar = _substitution.Substitute(bindingTemplate.ProjectVar, _substituteSource, _substituteDestination);
             }
 
             return template;

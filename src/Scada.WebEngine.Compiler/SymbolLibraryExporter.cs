@@ -80,12 +80,12 @@ namespace Scada.WebEngine.Compiler
         /// Exports a symbol with a class- and symbol-name.
         /// </summary>
         /// <param name="projectName">The project name.</param>
-        /// <param name="symbolname">The name of the symbol.</param>
+        /// <param name="symbolName">The name of the symbol.</param>
         /// <param name="className">The name of the class (optional).</param>
         /// <returns>The symbol as a <see cref="SymbolSource"/> object (or <b>Null</b> if no symbol was found).</returns>
-        public SymbolSource GetSymbol(string projectName, string symbolname, string className)
+        public SymbolSource GetSymbol(string projectName, string symbolName, string className)
         {
-            if (string.IsNullOrEmpty(symbolname))
+            if (string.IsNullOrEmpty(symbolName))
             {
                 return null;
             }
@@ -95,25 +95,25 @@ namespace Scada.WebEngine.Compiler
             string tempExportFile = null;
             bool result = true;
 
-            var tuple = new Tuple<string, string, string>(projectName, className, symbolname);
-            if (_exportCache.ContainsKey(tuple))
+            var cacheKey = new Tuple<string, string, string>(projectName, className, symbolName);
+            if (_exportCache.ContainsKey(cacheKey))
             {
-                tempExportFile = _exportCache[tuple];
+                tempExportFile = _exportCache[cacheKey];
                 result = true;
             }
             else
             {
                 tempExportFile = Path.GetTempFileName();
 
-                result = project.Symbols.SingleExport(symbolname, className, tempExportFile);
+                result = project.Symbols.SingleExport(symbolName, className, tempExportFile);
 
                 if (!result)
                 {
-                    _messageSink.PostMessage(MessageCodes.SymbolLibraryExporterSymbolNotFound, className, symbolname);
+                    _messageSink.PostMessage(MessageCodes.SymbolLibraryExporterSymbolNotFound, className, symbolName);
                 }
                 else 
                 {
-                    _exportCache.Add(tuple, tempExportFile);
+                    _exportCache.Add(cacheKey, tempExportFile);
                 }
             }
 

@@ -147,20 +147,20 @@ namespace Scada.WebEngine.Compiler
             }
 
             //Add and compile screen from the global project if there's no screen with the same name in the project
-            foreach (var framesource in globalProjectFrameSources)
+            foreach (var globalFrame in globalProjectFrameSources)
             {
-                string frameName = framesource.Key;
+                string frameName = globalFrame.Key;
                 string frameId;
 
                 if (!handledFrames.Contains(frameName.ToLower()) && projectCompilerInfo.FindFrameIdByName(frameName, out frameId))
                 {
                     //Clone the screens from the global project and change the id
-                    var clonedFrameSource = framesource.Value.Clone<FrameTemplate>(true, null);
+                    var clonedFrame = globalFrame.Value.Clone<FrameTemplate>(true, null);
 
-                    clonedFrameSource.FrameId = frameId;
-                    clonedFrameSource.FrameName = frameName;
+                    clonedFrame.FrameId = frameId;
+                    clonedFrame.FrameName = frameName;
 
-                    apartment.AddPropertyListValue("Templates", clonedFrameSource);
+                    apartment.AddPropertyListValue("Templates", clonedFrame);
                     projectCompilerInfo.SetAvailableFrame(frameName);
                     handledFrames.Add(frameName.ToLower());
                 }
