@@ -7,9 +7,9 @@ namespace Scada.WebEngine.Compiler.Calculation
     /// </summary>
     internal static class Extensions
     {
-        internal static Int32 RoundToInt32(this Double _this)
+        internal static Int32 RoundToInt32(this Double value)
         {
-            return (int) Math.Round(_this);
+            return (int) Math.Round(value);
         }
     }
 }
