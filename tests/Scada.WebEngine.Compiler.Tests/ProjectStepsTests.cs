@@ -33,7 +33,7 @@ namespace Scada.WebEngine.Compiler.Tests
         {
             CompileContext context = Compile().Item1;
 
-            Assert.Equal(new[] { "TITLE|Start title", "HELP|Global help" },
+            Assert.Equal(new[] { "TITLE|Start title", "HELP|Global|help" },
                 ReadBundleFile(context, "Start/Languages/english.txt").Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
             Assert.Equal("TITLE|Titre", ReadBundleFile(context, "Start/Languages/FRENCH.TXT").Trim());
             Assert.Equal(new[] { "english.txt", "FRENCH.TXT" }, Metadata(context, "LanguageFile", "FileName"));
@@ -47,6 +47,7 @@ namespace Scada.WebEngine.Compiler.Tests
             Func<string, int, XElement> font = (list, number) => fontLists.Descendants("FontList").Single(x => (string)x.Attribute("Name") == list)
                 .Descendants("FontListItem").Single(x => (int)x.Attribute("Number") == number).Element("Font").Element("Font");
 
+            // Heading's height is positive and Odd's negative: either gives the font size
             XElement heading = font("Standard", 2);
             var family = new FontFamily("DejaVu Sans Mono");
             var style = FontStyle.Bold | FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout;

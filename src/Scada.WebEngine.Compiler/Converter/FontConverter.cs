@@ -150,19 +150,19 @@ namespace Scada.WebEngine.Compiler.Converter
             ArgumentValidation.Validate(nameof(lf), lf);
 
             using (var f = new Font(lf.lfFaceName, Math.Abs(lf.lfHeight), (lf.lfWeight > FontWeight.FW_NORMAL ? FontStyle.Bold : FontStyle.Regular) | (lf.lfItalic ? FontStyle.Italic : FontStyle.Regular) | (lf.lfUnderline ? FontStyle.Underline : FontStyle.Regular) | (lf.lfStrikeOut ? FontStyle.Strikeout : FontStyle.Regular), GraphicsUnit.Pixel))
+            using (var fontFamily = new FontFamily(lf.lfFaceName))
             {
-                var fontFamily = new FontFamily(lf.lfFaceName);
                 var cellDescent = fontFamily.GetCellDescent(f.Style);
                 var cellAscent = fontFamily.GetCellAscent(f.Style);
                 var lineSpacing = fontFamily.GetLineSpacing(f.Style);
-                var descent = (float)(lf.lfHeight * -1) * (float)cellDescent / fontFamily.GetEmHeight(f.Style);
-                var ascent = (float)(lf.lfHeight * -1) * (float)cellAscent / fontFamily.GetEmHeight(f.Style);
-                var lineSpace = (float)(lf.lfHeight * -1) * (float)lineSpacing / fontFamily.GetEmHeight(f.Style);
+                var descent = (float)Math.Abs(lf.lfHeight) * (float)cellDescent / fontFamily.GetEmHeight(f.Style);
+                var ascent = (float)Math.Abs(lf.lfHeight) * (float)cellAscent / fontFamily.GetEmHeight(f.Style);
+                var lineSpace = (float)Math.Abs(lf.lfHeight) * (float)lineSpacing / fontFamily.GetEmHeight(f.Style);
 
                 return new FontTemplate
                 {
                     FontFamily = lf.lfFaceName,
-                    FontSize = lf.lfHeight * -1,
+                    FontSize = Math.Abs(lf.lfHeight),
                     AscentPixel = ascent,
                     DescentPixel = descent,
                     LineSpacingPixel = lineSpace,
@@ -214,9 +214,10 @@ namespace Scada.WebEngine.Compiler.Converter
 
         private static bool IsFontInstalled(string fontName)
         {
-            var systemFonts = new InstalledFontCollection();
-
-            return systemFonts.Families.Any(fontFamily => string.Compare(fontFamily.Name, fontName, StringComparison.OrdinalIgnoreCase) == 0);
+            using (var systemFonts = new InstalledFontCollection())
+            {
+                return systemFonts.Families.Any(fontFamily => string.Compare(fontFamily.Name, fontName, StringComparison.OrdinalIgnoreCase) == 0);
+            }
         }
     }
 }
