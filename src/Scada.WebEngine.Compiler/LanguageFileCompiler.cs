@@ -103,7 +103,7 @@ namespace Scada.WebEngine.Compiler
             string[] srcLines = File.ReadAllLines(sourceFile);
             foreach (string srcLine in srcLines)
             {
-                var arr = srcLine.Split('|');
+                var arr = srcLine.Split(new[] { '|' }, 2);
                 if (arr.Length >= 2)
                     result[arr[0]] = arr[1];
             }
