@@ -107,6 +107,7 @@ namespace Scada.WebEngine.Compiler
                 templateSerializer.Serialize(dynPicturesFilePath, subjectTemplate);
             }
 
+            symbolLibraryExporter.DeleteExportFiles();
             _messageSink.PostMessage(MessageCodes.DynPicturesCompilerDone);
         }
     }

@@ -112,9 +112,10 @@ namespace Scada.WebEngine.Compiler
 
             if (metaTuple.Item2)
             {
+                string tempFilePath = null;
                 try
                 {
-                    string tempFilePath = Path.GetTempFileName();
+                    tempFilePath = Path.GetTempFileName();
                     File.Copy(targetFilePath, tempFilePath, true);
                     using (Image img = Image.FromFile(tempFilePath))
                     {
@@ -129,13 +130,18 @@ namespace Scada.WebEngine.Compiler
                             }
                         }
                     }
-
-                    File.Delete(tempFilePath);
                 }
                 catch (Exception ex)
                 {
                     _messageSink.PostMessage(MessageCodes.ExtractingNonAnimatedGifFailed, projectName, targetFilePath);
                     throw new CompilerException(MessageCodes.ExtractingNonAnimatedGifFailed.GetFormatedMessage(projectName, targetFilePath), ex);
+                }
+                finally
+                {
+                    if (tempFilePath != null)
+                    {
+                        File.Delete(tempFilePath);
+                    }
                 }
             }
 

@@ -110,6 +110,7 @@ namespace Scada.WebEngine.Compiler
                 if (!result)
                 {
                     _messageSink.PostMessage(MessageCodes.SymbolLibraryExporterSymbolNotFound, className, symbolName);
+                    File.Delete(tempExportFile);
                 }
                 else 
                 {
@@ -127,6 +128,19 @@ namespace Scada.WebEngine.Compiler
         }
 
         #endregion ISymbolLibraryExporter Members
+
+        /// <summary>
+        /// Deletes the temporary files of the exported symbols.
+        /// </summary>
+        internal void DeleteExportFiles()
+        {
+            foreach (string tempExportFile in _exportCache.Values)
+            {
+                File.Delete(tempExportFile);
+            }
+
+            _exportCache.Clear();
+        }
     }
 
 

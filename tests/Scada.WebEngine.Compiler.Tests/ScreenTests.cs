@@ -153,7 +153,10 @@ namespace Scada.WebEngine.Compiler.Tests
         [Fact]
         public void LinkedSymbolTakesTheLibrarySymbolWithItsSubstitutionAndAMissingOneLeavesAPlaceholder()
         {
+            string[] tempFiles = Directory.GetFiles(Path.GetTempPath());
             XDocument pictures = Pictures(Compile().Item1);
+            // neither the exported symbol nor the failed export leaves its temporary file behind
+            Assert.Empty(Directory.GetFiles(Path.GetTempPath()).Except(tempFiles));
 
             XElement linked = Named(pictures, "Linked");
             Assert.Equal("EmbeddedElement EmbeddedElement 300 300 80 40", linked.Name.LocalName + " " + (string)linked.Attribute("ElementTypeId") + " " + Box(linked));
@@ -201,8 +204,10 @@ namespace Scada.WebEngine.Compiler.Tests
 
             Edit("Start/DynPictures.xml", "BackgroundPic=\"anim\"", "BackgroundPic=\"anim.gif\"");
             File.WriteAllText(Path.Combine(Workspace, "Start", "Bitmaps", "anim.gif"), "not a GIF");
+            string[] tempFiles = Directory.GetFiles(Path.GetTempPath());
             Assert.Throws<CompilerException>(() => Compile());
             Assert.Contains(Log, x => x.StartsWith("FAT00010: "));
+            Assert.Empty(Directory.GetFiles(Path.GetTempPath()).Except(tempFiles));
         }
 
         [Fact]
