@@ -101,6 +101,7 @@ namespace Scada.WebEngine.Compiler
 
         private void Cleanup(IDataBundleManager dataBundleManager)
         {
+            LastDataBundleFilePath = null;
             try
             {
                 if (System.IO.File.Exists(dataBundleManager.DataBundleFilePath))

@@ -60,7 +60,7 @@ namespace Scada.WebEngine.Compiler.Tests
             var result = Compile();
             Assert.True(result.Item2.HasErrors);
             Assert.Contains(Log, x => x.StartsWith("ERR00002: "));
-            Assert.False(File.Exists(result.Item1.LastDataBundleFilePath));
+            Assert.Null(result.Item1.LastDataBundleFilePath);
             Assert.Equal(0u, result.Item3.Last());
 
             result = Compile(true);
@@ -70,7 +70,7 @@ namespace Scada.WebEngine.Compiler.Tests
             result = Compile(true);
             Assert.True(result.Item2.HasFatalErrors);
             Assert.Contains(Log, x => x.StartsWith("FAT00005: "));
-            Assert.False(File.Exists(result.Item1.LastDataBundleFilePath));
+            Assert.Null(result.Item1.LastDataBundleFilePath);
         }
     }
 }
