@@ -106,6 +106,7 @@ namespace Scada.WebEngine.Compiler.Tests
             CompileFunctions();
 
             Assert.Equal("110", (string)Function("FillTank").Descendants("SetValue").Single().Attribute("NumValue"));
+            Assert.Equal("Level", (string)Function("FillTank").Descendants("SetValue").Single().Attribute("ElementDisplayName"));
             Assert.Equal("1", (string)Function("PumpOn").Descendants("SetValue").Single().Attribute("NumValue"));
             AssertPosted("WARN00058", "TogglePump");
             AssertLeftOut("TogglePump");

@@ -18,7 +18,7 @@ namespace Scada.WebEngine.Compiler.SourceModel
 
             PropertyChanged += (sender, args) =>
             {
-                if (args.PropertyName == "Source")
+                if (args.PropertyName == "Variable")
                     SetPropertyValue("ElementDisplayName", String.Format("{0}", GetProperty<String>(args.PropertyName)));
             };
 
